@@ -1,0 +1,30 @@
+/*
+ * After seconds (default 3) from Start, loads LevelTimeoutBlock, the same scene as
+ * timeOutToTimeout, and destroys its own game object.
+ */
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Boo.Lang;
+using UnityEngine;
+
+[System.Serializable]
+public partial class timeouttolocklar : UnityEngine.MonoBehaviour
+{
+  public timeouttolocklar()
+  {
+    this.seconds = 3f;
+  }
+
+  public virtual IEnumerator Start()
+  {
+    yield return new UnityEngine.WaitForSeconds(this.seconds);
+    // The load completes next frame, so the Destroy below still runs.
+    UnityEngine.Application.LoadLevel("LevelTimeoutBlock");
+    UnityEngine.Object.Destroy(this.gameObject);
+  }
+
+  public virtual void Main()
+  {
+  }
+}

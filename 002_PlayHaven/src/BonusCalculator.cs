@@ -1,0 +1,64 @@
+using UnityEngine;
+
+public class BonusCalculator : MonoBehaviour
+{
+	public GameObject otherGameObject;
+
+	public ScoreKeeper scoreKeeper;
+
+	public int scroll;
+
+	private double delaytime;
+
+	private double delaytimee;
+
+	private double min;
+
+	private double second;
+
+	private double fraction;
+
+	public int bonus;
+
+	private double multi = 0.2;
+
+	private int doit;
+
+	public endscoreshower endscoreshoweR;
+
+	public showTimer showtimeR;
+
+	public UILabel lable;
+
+	private void Start()
+	{
+		this.otherGameObject = GameObject.Find("ScoreTracker");
+		this.scoreKeeper = this.otherGameObject.GetComponent<ScoreKeeper>();
+		this.bonus = this.scoreKeeper.totalTime * 2;
+		this.delaytime = Time.time;
+		this.lable = base.GetComponent<UILabel>();
+	}
+
+	private void Update()
+	{
+		if (this.scroll < this.bonus && (double)Time.time > this.delaytime && this.scoreKeeper.totalTime == this.showtimeR.scroll)
+		{
+			this.scroll++;
+			this.delaytime = (double)Time.time + this.multi;
+			this.multi /= (double)this.scroll;
+		}
+		if (this.doit == 0 && this.scoreKeeper.endScore == this.endscoreshoweR.scroll && this.scroll == this.bonus)
+		{
+			this.delaytimee = (double)(Time.time + 1f);
+			this.doit++;
+			this.lable.enabled = true;
+		}
+		if ((double)Time.time > this.delaytimee && this.doit == 1)
+		{
+			this.scoreKeeper.endScore += this.scroll;
+			this.doit++;
+		}
+		UILabel component = base.GetComponent<UILabel>();
+		component.text = "+ " + this.scroll.ToString("0000");
+	}
+}

@@ -1,0 +1,33 @@
+using System;
+using UnityEngine;
+
+public class Symbol
+{
+	private SymbolType symbolType;
+
+	public Symbol(SymbolType symbolType)
+	{
+		this.symbolType = symbolType;
+	}
+
+	public SymbolType getSymbolType()
+	{
+		return this.symbolType;
+	}
+
+	public void AttachSymbolToGameObject(GameObject parentGameObject)
+	{
+		UnityEngine.Object original = Resources.Load(PubVariables.blockPrefix + this.symbolType);
+		GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(original);
+		gameObject.transform.parent = parentGameObject.transform;
+		gameObject.transform.localPosition = new Vector3(0f, 0f, NestedBlockConstants.displacementZ);
+	}
+
+	public static Symbol generateRandomSymbol()
+	{
+		Array values = Enum.GetValues(typeof(SymbolType));
+		System.Random random = new System.Random();
+		SymbolType symbolType = (SymbolType)values.GetValue(random.Next(values.Length));
+		return new Symbol(symbolType);
+	}
+}

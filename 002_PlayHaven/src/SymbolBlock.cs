@@ -1,0 +1,44 @@
+using System;
+using UnityEngine;
+
+public class SymbolBlock : Block
+{
+	private Symbol symbol;
+
+	protected override void specialBlockInitialization()
+	{
+		this.symbol = Symbol.generateRandomSymbol();
+	}
+
+	protected override void setCustomBlockGraphic()
+	{
+		UnityEngine.Object original = Resources.Load(PubVariables.blockPrefix + this.color);
+		GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(original);
+		this.symbol.AttachSymbolToGameObject(gameObject);
+		this.blockGraphic = gameObject;
+	}
+
+	public SymbolType getSymbolType()
+	{
+		return this.symbol.getSymbolType();
+	}
+
+	public override bool isConsideredAMatch(Block toCheck)
+	{
+		if (this.isEmpty() || toCheck.isEmpty() || !this.isReal() || !toCheck.isReal())
+		{
+			return false;
+		}
+		bool flag = false;
+		if (toCheck.type.Equals("SymbolBlock"))
+		{
+			SymbolBlock symbolBlock = (SymbolBlock)toCheck;
+			if (symbolBlock.getSymbolType() == this.getSymbolType())
+			{
+				flag = true;
+			}
+		}
+		bool flag2 = this.color == toCheck.color;
+		return flag2 || flag;
+	}
+}

@@ -1,0 +1,45 @@
+using System;
+using UnityEngine;
+
+public class SymbolLevel : LevelBase
+{
+	protected override void spawnBlock()
+	{
+		this.lastSpawnTime = this.gameTime();
+		System.Random random = new System.Random();
+		Block block = this.iGrid.spawnBlock("SymbolBlock", true);
+		float num = this.difficultyVariables.spawnConstant + this.difficultyVariables.spawnVariable * (float)this.iGrid.solidCount;
+		if (block != null)
+		{
+			block.setBlockSpawnTime(this.lastSpawnTime, num);
+			this.blockSize(block);
+		}
+	}
+
+	protected override void initialBlocks()
+	{
+		for (int i = 0; i < LevelBase.START_BLOCKS; i++)
+		{
+			this.iGrid.spawnBlock("SymbolBlock", false);
+		}
+		this.iGrid.freezeControls = true;
+	}
+
+	public override void onLevelEnd()
+	{
+		if (this.getScoreData().Tier > 4 && !ProgressionTracker.isGameLevelCompleted(this.getGameLevel()))
+		{
+			ProgressionTracker.setGameLevelComplete(this.getGameLevel());
+			base.onLevelEnd();
+		}
+		else
+		{
+			base.onLevelEnd();
+		}
+	}
+
+	public override PubVariables.GameLevel getGameLevel()
+	{
+		return PubVariables.GameLevel.LevelSymbolBlock;
+	}
+}

@@ -1,0 +1,44 @@
+using System;
+using UnityEngine;
+
+public class TimeoutLevel : LevelBase
+{
+	protected override void spawnBlock()
+	{
+		this.lastSpawnTime = this.gameTime();
+		System.Random random = new System.Random();
+		Block block;
+		if (random.NextDouble() > 0.10000000149011612)
+		{
+			block = this.iGrid.spawnBlock("Block", true);
+		}
+		else
+		{
+			block = this.iGrid.spawnBlock("TimeOutBlock", true);
+		}
+		float num = this.difficultyVariables.spawnConstant + this.difficultyVariables.spawnVariable * (float)this.iGrid.solidCount;
+		if (block != null)
+		{
+			block.setBlockSpawnTime(this.lastSpawnTime, num);
+			this.blockSize(block);
+		}
+	}
+
+	public override void onLevelEnd()
+	{
+		if (this.getScoreData().Tier > 4 && !ProgressionTracker.isGameLevelCompleted(this.getGameLevel()))
+		{
+			ProgressionTracker.setGameLevelComplete(this.getGameLevel());
+			base.onLevelEnd();
+		}
+		else
+		{
+			base.onLevelEnd();
+		}
+	}
+
+	public override PubVariables.GameLevel getGameLevel()
+	{
+		return PubVariables.GameLevel.LevelTimeoutBlock;
+	}
+}
