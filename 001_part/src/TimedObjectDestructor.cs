@@ -9,6 +9,9 @@ using UnityEngine;
 [System.Serializable]
 public partial class TimedObjectDestructor : UnityEngine.MonoBehaviour
 {
+  public float timeOut;
+  public bool detachChildren;
+
   public TimedObjectDestructor()
   {
     this.timeOut = 1f;

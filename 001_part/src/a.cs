@@ -9,6 +9,12 @@ using UnityEngine;
 [System.Serializable]
 public partial class a : UnityEngine.MonoBehaviour
 {
+  public float maxAlpha;
+  public float minAlpha;
+  public float fadeRate;
+  public float alpha;
+  public int up;
+
   public a()
   {
     this.maxAlpha = 1f;

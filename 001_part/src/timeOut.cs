@@ -10,6 +10,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class timeOut : UnityEngine.MonoBehaviour
 {
+  public float seconds;
+
   public timeOut()
   {
     this.seconds = 3f;

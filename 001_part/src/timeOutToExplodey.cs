@@ -10,6 +10,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class timeOutToExplodey : UnityEngine.MonoBehaviour
 {
+  public float seconds;
+
   public timeOutToExplodey()
   {
     this.seconds = 3f;

@@ -11,6 +11,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class timeOutToLevelEnd : UnityEngine.MonoBehaviour
 {
+  public float seconds;
+
   public timeOutToLevelEnd()
   {
     this.seconds = 3f;

@@ -10,6 +10,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class timeOutToNested : UnityEngine.MonoBehaviour
 {
+  public float seconds;
+
   public timeOutToNested()
   {
     this.seconds = 3f;

@@ -11,6 +11,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class timeOutToPrePuzzle : UnityEngine.MonoBehaviour
 {
+  public float seconds;
+
   public timeOutToPrePuzzle()
   {
     this.seconds = 3f;

@@ -11,6 +11,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class timeOutToPreSectorNmode : UnityEngine.MonoBehaviour
 {
+  public float seconds;
+
   public timeOutToPreSectorNmode()
   {
     this.seconds = 3f;

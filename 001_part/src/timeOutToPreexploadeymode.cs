@@ -11,6 +11,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class timeOutToPreexploadeymode : UnityEngine.MonoBehaviour
 {
+  public float seconds;
+
   public timeOutToPreexploadeymode()
   {
     this.seconds = 3f;

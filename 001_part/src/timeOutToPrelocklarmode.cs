@@ -11,6 +11,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class timeOutToPrelocklarmode : UnityEngine.MonoBehaviour
 {
+  public float seconds;
+
   public timeOutToPrelocklarmode()
   {
     this.seconds = 3f;

@@ -11,6 +11,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class timeOutToPrestandardmode : UnityEngine.MonoBehaviour
 {
+  public float seconds;
+
   public timeOutToPrestandardmode()
   {
     this.seconds = 3f;

@@ -11,6 +11,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class timeOutToPresymblariamode : UnityEngine.MonoBehaviour
 {
+  public float seconds;
+
   public timeOutToPresymblariamode()
   {
     this.seconds = 3f;

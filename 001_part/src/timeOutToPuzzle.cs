@@ -10,6 +10,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class timeOutToPuzzle : UnityEngine.MonoBehaviour
 {
+  public float seconds;
+
   public timeOutToPuzzle()
   {
     this.seconds = 3f;

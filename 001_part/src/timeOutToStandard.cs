@@ -11,6 +11,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class timeOutToStandard : UnityEngine.MonoBehaviour
 {
+  public float seconds;
+
   public timeOutToStandard()
   {
     this.seconds = 3f;

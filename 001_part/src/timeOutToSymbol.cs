@@ -10,6 +10,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class timeOutToSymbol : UnityEngine.MonoBehaviour
 {
+  public float seconds;
+
   public timeOutToSymbol()
   {
     this.seconds = 3f;

@@ -10,6 +10,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class timeOutToTimeout : UnityEngine.MonoBehaviour
 {
+  public float seconds;
+
   public timeOutToTimeout()
   {
     this.seconds = 3f;

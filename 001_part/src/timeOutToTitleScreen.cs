@@ -11,6 +11,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class timeOutToTitleScreen : UnityEngine.MonoBehaviour
 {
+  public float seconds;
+
   public timeOutToTitleScreen()
   {
     this.seconds = 3f;

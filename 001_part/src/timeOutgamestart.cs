@@ -11,6 +11,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class timeOutgamestart : UnityEngine.MonoBehaviour
 {
+  public float seconds;
+
   public timeOutgamestart()
   {
     this.seconds = 3f;

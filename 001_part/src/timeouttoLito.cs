@@ -11,6 +11,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class timeouttoLito : UnityEngine.MonoBehaviour
 {
+  public float seconds;
+
   public timeouttoLito()
   {
     this.seconds = 3f;

@@ -11,6 +11,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class timeouttoSectorN : UnityEngine.MonoBehaviour
 {
+  public float seconds;
+
   public timeouttoSectorN()
   {
     this.seconds = 3f;

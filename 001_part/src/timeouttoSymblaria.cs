@@ -11,6 +11,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class timeouttoSymblaria : UnityEngine.MonoBehaviour
 {
+  public float seconds;
+
   public timeouttoSymblaria()
   {
     this.seconds = 3f;

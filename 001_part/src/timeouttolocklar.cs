@@ -11,6 +11,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class timeouttolocklar : UnityEngine.MonoBehaviour
 {
+  public float seconds;
+
   public timeouttolocklar()
   {
     this.seconds = 3f;

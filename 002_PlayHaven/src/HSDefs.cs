@@ -22,6 +22,7 @@ public class HSDefs
 
 	public static string scoreURL = "scores.example/test/lumdisplay.php";
 	public static string scoreUploadURL = "scores.example/test/lumaddscore.php";
+	public static string locationURL = "scores.example/test/lumlocation.php";
 	#endregion
 	#region stuffThatStaysTheSame
 	/// <summary>

@@ -18,7 +18,7 @@ public class SymbolLevel : LevelBase
 
 	protected override void initialBlocks()
 	{
-		for (int i = 0; i < LevelBase.START_BLOCKS; i++)
+		for (int i = 0; i < this.START_BLOCKS; i++)
 		{
 			this.iGrid.spawnBlock("SymbolBlock", false);
 		}

@@ -13,6 +13,8 @@ public class TitleSpawnerhighscoresClassic : MonoBehaviour {
 
 		ScoreBoardList sbl = new ScoreBoardList (PubVariables.GameLevel.Classic);
 		sbl.loadLocalLeaderBoard ();
+		HighestScore = sbl.getHighestScore ();
+		Tier = HighestScore / TierBase + 1;
 
 		Debug.Log (sbl.getHighestScore ());
 		if (Tier < 2) {

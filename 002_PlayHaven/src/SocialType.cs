@@ -1,0 +1,9 @@
+/*
+ * The social service that achievements are reported to, by platform.
+ */
+public enum SocialType
+{
+	None,
+	GooglePlay,
+	GameCenter
+}
