@@ -127,7 +127,10 @@ public class HighScoreMan : MonoBehaviour
 	#region Scores
 	public void beginDownloadingScore (string location, PubVariables.GameLevel gameLevel)
 	{
-		StartCoroutine (downloadScore (location, gameLevel));
+		WWWForm form = new WWWForm ();
+		form.AddField ("location", location);
+		form.AddField ("gameLevel", gameLevel.ToString ());
+		StartCoroutine (post (HSDefs.scoreURL, form, gameLevel, (l, e) => l.onScoreFound (this, e), (l, e) => l.onScoreDownloadError (this, e)));
 	}
 
 	public void downloadRegardlessOfCache (string location, PubVariables.GameLevel gameLevel)
@@ -147,29 +150,7 @@ public class HighScoreMan : MonoBehaviour
 		}
 	}
 
-	private IEnumerator downloadScore (string location, PubVariables.GameLevel gameLevel)
-	{
-		WWWForm form = new WWWForm ();
-		form.AddField ("location", location);
-		form.AddField ("gameLevel", gameLevel.ToString ());
-		WWW www = new WWW (HSDefs.scoreURL, form);
-		yield return www;
-		if (www.error != null)
-		{
-			tellEveryone ((l, e) => l.onScoreDownloadError (this, e), new MessageEvent (www.error, gameLevel));
-		}
-		else
-		{
-			tellEveryone ((l, e) => l.onScoreFound (this, e), new MessageEvent (www.text, gameLevel));
-		}
-	}
-
 	public void beginUploadingScore (Score score, PubVariables.GameLevel gameLevel)
-	{
-		StartCoroutine (uploadScore (score, gameLevel));
-	}
-
-	private IEnumerator uploadScore (Score score, PubVariables.GameLevel gameLevel)
 	{
 		WWWForm form = new WWWForm ();
 		form.AddField ("location", score.location);
@@ -177,15 +158,23 @@ public class HighScoreMan : MonoBehaviour
 		form.AddField ("extraInfo", score.extraInfo);
 		form.AddField ("name", score.name);
 		form.AddField ("score", score.score);
-		WWW www = new WWW (HSDefs.scoreUploadURL, form);
+		StartCoroutine (post (HSDefs.scoreUploadURL, form, gameLevel, (l, e) => l.onSuccessfulUpload (this, e), (l, e) => l.onScoreUploadError (this, e)));
+	}
+
+	/// <summary>
+	/// Sends the form to the score server; the answer's text, or the failure's, goes to everyone.
+	/// </summary>
+	private IEnumerator post (string url, WWWForm form, PubVariables.GameLevel gameLevel, Handler onAnswer, Handler onFailure)
+	{
+		WWW www = new WWW (url, form);
 		yield return www;
 		if (www.error != null)
 		{
-			tellEveryone ((l, e) => l.onScoreUploadError (this, e), new MessageEvent (www.error, gameLevel));
+			tellEveryone (onFailure, new MessageEvent (www.error, gameLevel));
 		}
 		else
 		{
-			tellEveryone ((l, e) => l.onSuccessfulUpload (this, e), new MessageEvent (www.text, gameLevel));
+			tellEveryone (onAnswer, new MessageEvent (www.text, gameLevel));
 		}
 	}
 	#endregion
