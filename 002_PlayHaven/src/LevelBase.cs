@@ -163,12 +163,12 @@ public class LevelBase : MonoBehaviour
         else if (numBlocksExploded > 5 && numBlocksExploded < 8)
         {
             //Great = 2^5 * 1.6^(n-5) - 1
-            points = (int) Mathf.Pow(2, 5) * (int) Mathf.Pow(1.6f, numBlocksExploded - 5) - 1;
+            points = (int) (Mathf.Pow(2, 5) * Mathf.Pow(1.6f, numBlocksExploded - 5)) - 1;
         }
         else if (numBlocksExploded > 7)
         {
             //Fantastic = 2^5 * 1.6^2 * 1.3^(n-7) - 1
-            points = (int) Mathf.Pow(2, 5) * (int) Mathf.Pow(1.6f, 2) * (int) Mathf.Pow(1.3f, numBlocksExploded - 7) - 1;
+            points = (int) (Mathf.Pow(2, 5) * Mathf.Pow(1.6f, 2) * Mathf.Pow(1.3f, numBlocksExploded - 7)) - 1;
         }
         else
         {
