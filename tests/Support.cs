@@ -8,6 +8,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -133,13 +134,12 @@ public abstract class GameTest : IDisposable
 }
 
 /// <summary>
-/// The score-server stand-in, started on a free port of 127.0.0.1 for the tests that need it; the
-/// game's three addresses point at it.
+/// The score-server stand-in, started on a free port of 127.0.0.1 for the tests that need it, with
+/// the game's three addresses pointed at it.
 /// </summary>
 public sealed class ScoreServer : IDisposable
 {
 	private Process process;
-	public readonly string url;
 
 	public ScoreServer ()
 	{
@@ -147,7 +147,6 @@ public sealed class ScoreServer : IDisposable
 		probe.Start ();
 		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
 		probe.Stop ();
-		url = "http://127.0.0.1:" + port + "/";
 		ProcessStartInfo start = new ProcessStartInfo ("dotnet", "\"" + Path.Combine (AppContext.BaseDirectory, "ScoreServer.dll") + "\" " + port);
 		start.RedirectStandardOutput = true;
 		start.UseShellExecute = false;
@@ -155,14 +154,11 @@ public sealed class ScoreServer : IDisposable
 		string line = process.StandardOutput.ReadLine ();
 		if (line == null || !line.Contains ("listening"))
 		{
+			Dispose ();
 			throw new Exception ("the score server did not start: " + line);
 		}
-		process.OutputDataReceived += (sender, e) => { };
-		process.BeginOutputReadLine ();
-	}
-
-	public void PointGameHere ()
-	{
+		new Thread (() => process.StandardOutput.ReadToEnd ()) { IsBackground = true }.Start ();
+		string url = "http://127.0.0.1:" + port + "/";
 		HSDefs.scoreURL = url + "lumdisplay.php";
 		HSDefs.scoreUploadURL = url + "lumaddscore.php";
 		HSDefs.locationURL = url + "lumlocation.php";
