@@ -46,12 +46,7 @@ public class SettingsAndLanguageTests : GameTest
 		Level level = Round<Level> ();
 		level.setSpawnStop (true);
 		GameObject.Find ("ColorSettings").GetComponent<ColorController> ().setPhotoSensitive (photosensitive);
-		Place (level, 0, 0, "Blue");
-		Place (level, 1, 0, "Blue");
-		Place (level, 2, 1, "Blue");
-		Host.Frame ();
-		Drag (level, 2, 1, new Vector2 (0, -0.8f));
-		Host.Frame ();
+		DragIntoARowOfThree (level);
 		Assert.Equal (3, Tracker ().totalBlocksDestroyed);
 		Assert.NotNull (GameObject.Find (spawned));
 		Assert.Null (GameObject.Find (absent));

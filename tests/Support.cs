@@ -105,6 +105,19 @@ public abstract class GameTest : IDisposable
 		return level.iGrid.setBlock (x, y, color, type);
 	}
 
+	/// <summary>
+	/// Two Blue blocks on the bottom row and a third dragged down beside them, a row of three.
+	/// </summary>
+	protected static void DragIntoARowOfThree (LevelBase level)
+	{
+		Place (level, 0, 0, "Blue");
+		Place (level, 1, 0, "Blue");
+		Place (level, 2, 1, "Blue");
+		Host.Frame ();
+		Drag (level, 2, 1, new Vector2 (0, -0.8f));
+		Host.Frame ();
+	}
+
 	protected static Vector3 ToScreen (Vector2 world)
 	{
 		Camera camera = UnityEngine.Camera.main;
