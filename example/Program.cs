@@ -19,6 +19,8 @@ static class Program
 {
 	private const int BoardWidth = 6;
 	private const int BoardHeight = 8;
+	// The points that one tier takes: LevelBase's tierBase plus tierFactor.
+	private const float TierBase = 20000 + 4000;
 	private static System.Random player = new System.Random ();
 	private static GameObject localSwitch;
 	private static GameObject regionalSwitch;
@@ -165,6 +167,11 @@ static class Program
 		label ("High Scores", typeof(LocalizationHighScoresbutton));
 		label ("Settings", typeof(LocalizationSettingsbutton));
 		label ("Exit", typeof(LocalizationExitbutton), typeof(Quitgame));
+		// Locklar opens from tier 5 of the Classic board; until then its lock note shows.
+		ProgressionLockedLocklar lockNote = label ("Locklar lock", typeof(LocalizationJigSectorLockedbutton), typeof(ProgressionLockedLocklar)).GetComponent<ProgressionLockedLocklar> ();
+		lockNote.TierBase = TierBase;
+		lockNote.TierBasE = TierBase;
+		new GameObject ("Locklar").AddComponent<LoadLocklar> ().TierBase = TierBase;
 	}
 
 	private static void buildPreClassicMode ()
