@@ -1,4 +1,5 @@
-// Stand-in written for this project: a tiny local score server and place-name lookup for testing.
+// Stand-in written for this project for the game's score server and the place-name service: it keeps
+// the scores uploaded to it, answers a level's best ten at a place, and names the nearest place.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
