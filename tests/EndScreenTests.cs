@@ -4,7 +4,6 @@
  * play again.
  */
 using System;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -18,8 +17,7 @@ public abstract class FinishedRoundTest : GameTest
 	protected static ScoreKeeper FinishRound (Action levelEnd, Type kind = null)
 	{
 		Host.scenes ["Level End"] = levelEnd;
-		MethodInfo round = typeof (GameTest).GetMethod ("Round", BindingFlags.NonPublic | BindingFlags.Static);
-		LevelBase level = (LevelBase)round.MakeGenericMethod (kind ?? typeof (Level)).Invoke (null, new object[] { 6, 6, 0 });
+		LevelBase level = Round (kind ?? typeof (Level));
 		level.setSpawnStop (true);
 		GameObject.Find ("FontHolder").AddComponent<DontDestroyOnLoad> ();
 		// The bottom row: four Blue and two empty cells, which also clears a block spawned there.

@@ -76,12 +76,17 @@ public abstract class GameTest : IDisposable
 	/// </summary>
 	protected static T Round<T> (int width = 6, int height = 6, int startBlocks = 0) where T : LevelBase
 	{
+		return (T)Round (typeof(T), width, height, startBlocks);
+	}
+
+	protected static LevelBase Round (System.Type kind, int width = 6, int height = 6, int startBlocks = 0)
+	{
 		KeptObjects ();
 		Camera (new Vector3 ((width - 1) / 2f, (height - 1) / 2f, -10));
 		ScoreKeeper scoreKeeper = new GameObject ("ScoreTracker").AddComponent<ScoreKeeper> ();
 		GameObject board = new GameObject ("Board");
 		GameMan gameMan = board.AddComponent<GameMan> ();
-		T level = board.AddComponent<T> ();
+		LevelBase level = (LevelBase)board.AddComponent (kind);
 		level.START_BLOCKS = startBlocks;
 		level.difficultyVariables = board.AddComponent<DifficultyVariables> ();
 		gameMan.levelBase = level;
