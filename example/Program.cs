@@ -64,7 +64,11 @@ static class Program
 		printLabels ();
 		waitFor ("Game Gui", 10);
 		playRound ();
-		Host.RunSeconds (1);
+		// The end screen adds twice the time and twice the blocks destroyed to the end score.
+		ScoreKeeper tracker = GameObject.Find ("ScoreTracker").GetComponent<ScoreKeeper> ();
+		int withBonus = tracker.endScore + 2 * tracker.totalTime + 2 * tracker.totalBlocksDestroyed;
+		Host.RunUntil (() => tracker.endScore == withBonus, 60);
+		Host.Frame ();
 		printLabels ();
 
 		Console.WriteLine ("> type \"" + name + "\" and submit");
@@ -200,15 +204,20 @@ static class Program
 	{
 		announce ("Level End");
 		camera (typeof(DeviceAdjusterEndScreen), new Vector3 (0, 0, -10));
-		label ("Score", typeof(endscoreshower));
+		endscoreshower score = label ("Score", typeof(endscoreshower)).GetComponent<endscoreshower> ();
 		label ("Good", typeof(LocalizationGoodbutton));
 		label ("Good count", typeof(good));
 		label ("Great", typeof(LocalizationGreatbutton));
 		label ("Great count", typeof(great));
 		label ("Fantastic", typeof(LocalizationFantasticbutton));
 		label ("Fantastic count", typeof(fantastic));
-		label ("Time", typeof(showTimer));
-		label ("Blocks", typeof(ShowExplosions));
+		BonusCalculator timeBonus = label ("Time bonus", typeof(BonusCalculator)).GetComponent<BonusCalculator> ();
+		timeBonus.endscoreshoweR = score;
+		timeBonus.showtimeR = label ("Time", typeof(showTimer)).GetComponent<showTimer> ();
+		BonusCalculator2 blocksBonus = label ("Blocks bonus", typeof(BonusCalculator2)).GetComponent<BonusCalculator2> ();
+		blocksBonus.endscoreshoweR = score;
+		blocksBonus.showexplosionS = label ("Blocks", typeof(ShowExplosions)).GetComponent<ShowExplosions> ();
+		label ("High score", typeof(DisplayHighScoreText));
 		label ("Rank", typeof(TitleNameDisplayer));
 		label ("To next rank", typeof(TitletoNextDisplayer));
 		new GameObject ("Rank badge").AddComponent<TitleSpawnerendscreen> ();

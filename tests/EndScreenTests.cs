@@ -55,15 +55,19 @@ public class EndScreenTests : FinishedRoundTest
 			blocks.showexplosionS = Labelled<ShowExplosions> ("Blocks");
 			Labelled<DisplayHighScoreText> ("High score");
 		});
-		Host.RunSeconds (2);
+		Host.Frame ();
 		Assert.Equal ("00005221", Text ("Score"));
 		Assert.Equal ("01", Text ("Good"));
 		Assert.Equal ("00", Text ("Great"));
 		Assert.Equal ("00", Text ("Fantastic"));
 		Assert.Equal ("00:38", Text ("Time"));
 		Assert.Equal ("0004", Text ("Blocks"));
-		Assert.StartsWith ("+ ", Text ("Time bonus"));
-		Assert.StartsWith ("+ ", Text ("Blocks bonus"));
+		// Once the figures show, each bonus counts up to twice its figure and is added to endScore.
+		Host.RunSeconds (7);
+		Assert.Equal ("+ 0076", Text ("Time bonus"));
+		Assert.Equal ("+ 0008", Text ("Blocks bonus"));
+		Assert.Equal (5221 + 76 + 8, Tracker ().endScore);
+		Assert.Equal ("5305", Text ("High score"));
 		Assert.Empty (Host.errors);
 	}
 

@@ -30,5 +30,6 @@ public class ShowExplosions : MonoBehaviour {
 		
 		// Padded to four digits: 37 shows as 0037, and values over 9999 show in full.
 		lable.text = (scoreKeeper.totalBlocksDestroyed).ToString("0000");
+		scroll = scoreKeeper.totalBlocksDestroyed;
 	}
 }

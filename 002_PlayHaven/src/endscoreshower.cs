@@ -18,5 +18,6 @@ public class endscoreshower : MonoBehaviour {
     {
         UILabel label = GetComponent<UILabel>();
         label.text = scoreKeeper.endScore.ToString("00000000");  
+        scroll = scoreKeeper.endScore;
     }
 }

@@ -28,5 +28,6 @@ public class showTimer : MonoBehaviour {
         second = scoreKeeper.totalTime - (min*60);
    UILabel label = GetComponent<UILabel>();
         label.text = min.ToString("00")+ ":" +second.ToString("00");
+        scroll = scoreKeeper.totalTime;
     }
 }
