@@ -7,18 +7,6 @@ using Xunit;
 
 public class ModeTests : BoardTest
 {
-	/// <summary>
-	/// A level on a TutorialGrid, as a tutorial level builds its board.
-	/// </summary>
-	private class TutorialLevel : LevelBase
-	{
-		protected override void initializeGrid ()
-		{
-			iGrid = new TutorialGrid (boardCFG);
-			initialBlocks ();
-		}
-	}
-
 	[Fact]
 	public void ATimeOutBlockLocksInPlaceAfterTenSeconds ()
 	{
