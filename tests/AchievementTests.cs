@@ -1,6 +1,6 @@
 /*
- * Job 17: the stored achievement string, one flag a Name by enum value, reset when missing or
- * longer than 11; sign-in against the stand-in, which refuses.
+ * The stored achievement string, one flag a Name by enum value, reset when missing or longer
+ * than 11; sign-in against the stand-in, which refuses.
  */
 using UnityEngine;
 using Xunit;

@@ -2,7 +2,7 @@
  * The board's rules, through a round: matching (rows, columns, longer runs, runs broken by a
  * phantom or an empty cell, SymbolBlock's colour-or-symbol rule, a timed-out TimeOutBlock),
  * scoring, ExplodeyBlock at a corner, NestedBlock's inner colour, moves at the board's edges and
- * BoardCFG's conversions (jobs 7 and 8). BoardTest holds the helpers of the board's test classes.
+ * BoardCFG's conversions. BoardTest holds the helpers of the board's test classes.
  */
 using System.Collections.Generic;
 using System.Linq;

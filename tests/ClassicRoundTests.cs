@@ -1,5 +1,5 @@
 /*
- * Job 7: a Classic round from GameMan's Start to "Level End": spawning and growth, mouse and touch
+ * A Classic round from GameMan's Start to "Level End": spawning and growth, mouse and touch
  * drags, explosions and score, rank up, faster spawns, panic, game over, completion and the
  * SixteenBlocks achievement.
  */

@@ -1,7 +1,7 @@
 /*
- * Jobs 9 to 12: the "Level End" screen after a round really played to its end: the round's
- * figures, the rank in the player's language, the score saved to the local board and
- * play again.
+ * The "Level End" screen after a round really played to its end: the round's figures and the
+ * time and blocks bonuses, the rank in the player's language, the score saved to the local board
+ * and play again.
  */
 using System;
 using UnityEngine;

@@ -1,5 +1,5 @@
 /*
- * Jobs 4 (menu buttons) and 18 (tutorial end and the social prompt).
+ * The menu buttons, the tutorial's end and the social prompt.
  */
 using System;
 using UnityEngine;

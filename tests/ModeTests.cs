@@ -1,6 +1,6 @@
 /*
- * Job 8: one round of each other mode (Timeout, Symbol, Explodey, Nested, Puzzle); job 25: the
- * tutorial board's one movable block.
+ * One round of each other mode (Timeout, Symbol, Explodey, Nested, Puzzle), and the tutorial
+ * board's one movable block.
  */
 using UnityEngine;
 using Xunit;

@@ -1,7 +1,7 @@
 /*
- * Jobs 13 to 15: submitting a score from the end screen, the high-score screen with its online
- * (cached) and local boards, and the player's place from the GPS; with the name rules, the error
- * paths against a stopped server and how one result reaches every enabled HighScoreMan.
+ * Submitting a score from the end screen, the high-score screen with its online (cached) and
+ * local boards, and the player's place from the GPS; with the name rules, the error paths against
+ * a stopped server and how one result reaches every enabled HighScoreMan.
  */
 using System;
 using UnityEngine;

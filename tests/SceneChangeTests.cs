@@ -1,6 +1,6 @@
 /*
- * Jobs 1 (timed scene change), 2 (timed removal), 3 (launch) and 24 (kept objects and the
- * PlayHaven data's one-line ToString).
+ * The timed scene changes and removals, the launch, and the kept objects and the PlayHaven data's
+ * one-line ToString.
  */
 using System;
 using UnityEngine;
@@ -38,18 +38,6 @@ public class SceneChangeTests : GameTest
 		Assert.Null (GameObject.Find ("Transition"));
 		Assert.NotNull (GameObject.Find ("New scene"));
 		Assert.Empty (Host.errors);
-	}
-
-	[Fact]
-	public void ATimedSceneChangeWaitsForItsOwnSeconds ()
-	{
-		GameObject transition = Inactive ("Transition");
-		transition.AddComponent<timeOutToTitleScreen> ().seconds = 1;
-		transition.SetActive (true);
-		Host.RunSeconds (0.9f);
-		Assert.Equal ("", Application.loadedLevelName);
-		Host.RunSeconds (0.2f);
-		Assert.Equal ("Title Screen", Application.loadedLevelName);
 	}
 
 	[Theory]

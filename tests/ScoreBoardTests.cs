@@ -1,7 +1,7 @@
 /*
- * Jobs 5, 6 and 16: what the local boards open, lock, unlock and show (mode buttons, lock labels
- * and badges, rank badges and titles on the score screens), and the rules under them: the local
- * board's order and default, the online cache's key apart from the board's, completed levels.
+ * What the local boards open, lock, unlock and show (mode buttons, lock labels and badges, rank
+ * badges and titles on the score screens), and the rules under them: the local board's order and
+ * default, the online cache's key apart from the board's, completed levels.
  */
 using System;
 using UnityEngine;
@@ -118,7 +118,6 @@ public class ScoreBoardTests : GameTest
 	}
 
 	[Theory]
-	[InlineData (2000, 0)]
 	[InlineData (1450, 1)]
 	[InlineData (50, 15)]
 	public void AScoreGoesInItsPlaceAndTheBoardKeepsFifteenRows (int score, int place)

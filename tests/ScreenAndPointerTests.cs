@@ -1,6 +1,6 @@
 /*
- * Job 21: the camera's size by screen ratio; job 22: the looping background tiles; job 23: the
- * pointer helpers (drag state and delta, touching and clicking an object with a Collider).
+ * The camera's size by screen ratio, the looping background tiles, and the pointer helpers (drag
+ * state and delta, touching and clicking an object with a Collider).
  */
 using System;
 using UnityEngine;

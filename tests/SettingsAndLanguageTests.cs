@@ -1,6 +1,6 @@
 /*
- * Jobs 19 (settings: music volume, colour-blind and photosensitive switches, reset all) and 20
- * (labels in the system language, English for the others).
+ * The settings (music volume, colour-blind and photosensitive switches, reset all) and the labels
+ * in the system language, English for the others.
  */
 using System;
 using UnityEngine;

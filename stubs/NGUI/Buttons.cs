@@ -9,11 +9,9 @@ public class UIButton : MonoBehaviour {
 
 public class UIButtonPlayAnimation : MonoBehaviour {
 	public int timesPlayed;
-	public bool lastForward;
 
 	// Records the request; there is no animation to play.
 	public void Play(bool forward) {
 		timesPlayed++;
-		lastForward = forward;
 	}
 }

@@ -17,5 +17,4 @@ public class UIInput : MonoBehaviour {
 }
 
 public class UISlider : MonoBehaviour {
-	public float value;
 }

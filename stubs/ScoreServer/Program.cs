@@ -16,7 +16,6 @@ public static class Program
 	{
 		public string location;
 		public string gameLevel;
-		public string extraInfo;
 		public string name;
 		public long score;
 		public long order;
@@ -104,7 +103,7 @@ public static class Program
 				body = "score is not an integer";
 			else
 			{
-				scores.Add (new ScoreEntry { location = fields["location"], gameLevel = fields["gameLevel"], extraInfo = fields["extraInfo"], name = fields["name"], score = score, order = uploadCount++ });
+				scores.Add (new ScoreEntry { location = fields["location"], gameLevel = fields["gameLevel"], name = fields["name"], score = score, order = uploadCount++ });
 				status = 200;
 				body = "OK";
 			}

@@ -15,16 +15,8 @@ namespace UnityEngine {
 			return Engine.StartCoroutine(this, routine);
 		}
 
-		public void StopAllCoroutines() {
-			Engine.StopCoroutines(this);
-		}
-
 		public void Invoke(string methodName, float time) {
 			Engine.timers.Add(new InvokeTimer { owner = this, method = methodName, due = Time.time + time, frame = Engine.frame });
-		}
-
-		public void CancelInvoke() {
-			Engine.timers.RemoveAll(t => ReferenceEquals(t.owner, this));
 		}
 	}
 

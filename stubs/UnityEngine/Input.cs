@@ -12,15 +12,13 @@ namespace UnityEngine {
 	}
 
 	public struct Touch {
-		public Touch(Vector2 position, TouchPhase phase, int fingerId = 0) {
+		public Touch(Vector2 position, TouchPhase phase) {
 			this.position = position;
 			this.phase = phase;
-			this.fingerId = fingerId;
 		}
 
 		public Vector2 position { get; set; }
 		public TouchPhase phase { get; set; }
-		public int fingerId { get; set; }
 	}
 
 	public static class Input {
@@ -144,10 +142,6 @@ namespace UnityEngine {
 				started = true;
 				startTime = Time.time;
 			}
-		}
-
-		public void Start(float desiredAccuracyInMeters, float updateDistanceInMeters) {
-			Start();
 		}
 
 		public void Stop() {

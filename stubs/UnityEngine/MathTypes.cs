@@ -28,10 +28,6 @@ namespace UnityEngine {
 			return new Vector2(a.x * d, a.y * d);
 		}
 
-		public static Vector2 operator *(float d, Vector2 a) {
-			return new Vector2(a.x * d, a.y * d);
-		}
-
 		public static bool operator ==(Vector2 a, Vector2 b) {
 			float dx = a.x - b.x, dy = a.y - b.y;
 			return dx * dx + dy * dy < 1e-10f;
@@ -73,12 +69,6 @@ namespace UnityEngine {
 			this.z = z;
 		}
 
-		public Vector3(float x, float y) {
-			this.x = x;
-			this.y = y;
-			z = 0f;
-		}
-
 		public static Vector3 zero {
 			get { return new Vector3(0f, 0f, 0f); }
 		}
@@ -100,10 +90,6 @@ namespace UnityEngine {
 		}
 
 		public static Vector3 operator *(Vector3 a, float d) {
-			return new Vector3(a.x * d, a.y * d, a.z * d);
-		}
-
-		public static Vector3 operator *(float d, Vector3 a) {
 			return new Vector3(a.x * d, a.y * d, a.z * d);
 		}
 
@@ -160,18 +146,6 @@ namespace UnityEngine {
 			return System.Math.Abs(f);
 		}
 
-		public static int Abs(int value) {
-			return System.Math.Abs(value);
-		}
-
-		public static float Clamp(float value, float min, float max) {
-			return value < min ? min : value > max ? max : value;
-		}
-
-		public static int Clamp(int value, int min, int max) {
-			return value < min ? min : value > max ? max : value;
-		}
-
 		public static float Min(float a, float b) {
 			return a < b ? a : b;
 		}
@@ -183,14 +157,6 @@ namespace UnityEngine {
 		public static float Max(float a, float b) {
 			return a > b ? a : b;
 		}
-
-		public static int Max(int a, int b) {
-			return a > b ? a : b;
-		}
-
-		public static float Floor(float f) {
-			return (float)System.Math.Floor(f);
-		}
 	}
 
 	public static class Random {
@@ -199,11 +165,6 @@ namespace UnityEngine {
 		// min inclusive, max exclusive; min when the range is empty.
 		public static int Range(int min, int max) {
 			return max <= min ? min : source.Next(min, max);
-		}
-
-		// Both ends inclusive.
-		public static float Range(float min, float max) {
-			return min + (float)source.NextDouble() * (max - min);
 		}
 	}
 }

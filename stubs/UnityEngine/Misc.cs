@@ -10,10 +10,6 @@ namespace UnityEngine {
 			Console.WriteLine(message);
 		}
 
-		public static void LogWarning(object message) {
-			Console.Error.WriteLine(message);
-		}
-
 		public static void LogError(object message) {
 			Console.Error.WriteLine(message);
 		}
@@ -24,7 +20,6 @@ namespace UnityEngine {
 	}
 
 	public class GUIText : Behaviour {
-		public string text { get; set; } = "";
 	}
 
 	public enum SystemLanguage {

@@ -264,18 +264,6 @@ namespace UnityEngine {
 		public Component GetComponent(Type type) {
 			return owner.GetComponent(type);
 		}
-
-		public Component GetComponent(string type) {
-			return owner.GetComponent(type);
-		}
-
-		public T[] GetComponents<T>() where T : Component {
-			return owner.GetComponents<T>();
-		}
-
-		public void SendMessage(string methodName) {
-			owner.SendMessage(methodName);
-		}
 	}
 
 	public class Behaviour : Component {

@@ -13,7 +13,6 @@ namespace UnityEngine {
 
 	public class Camera : Behaviour {
 		public float orthographicSize { get; set; } = 5f;
-		public bool orthographic { get; set; } = true;
 
 		public static Camera main {
 			get {

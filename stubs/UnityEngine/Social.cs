@@ -7,7 +7,6 @@ using UnityEngine.SocialPlatforms;
 
 namespace UnityEngine.SocialPlatforms {
 	public interface ILocalUser {
-		bool authenticated { get; }
 		void Authenticate(Action<bool> callback);
 	}
 
@@ -19,10 +18,6 @@ namespace UnityEngine.SocialPlatforms {
 namespace UnityEngine {
 	public static class Social {
 		sealed class LocalUser : ILocalUser {
-			public bool authenticated {
-				get { return false; }
-			}
-
 			public void Authenticate(Action<bool> callback) {
 				callback?.Invoke(false);
 			}

@@ -21,7 +21,7 @@ namespace UnityEngine {
 		}
 	}
 
-	public sealed class WWW : IDisposable {
+	public sealed class WWW {
 		static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
 		readonly Task request;
 		string body = "";
@@ -74,9 +74,6 @@ namespace UnityEngine {
 				request.Wait(limit);
 			} catch (Exception) {
 			}
-		}
-
-		public void Dispose() {
 		}
 	}
 }
