@@ -78,9 +78,9 @@ static class Program
 		Console.WriteLine ("Name box: " + GameObject.Find ("Name").GetComponent<UIInput> ().text);
 		Host.RunSeconds (1);
 		Console.WriteLine ("> Regional scores");
-		showDomain (regionalSwitch, localSwitch);
+		showDomain (regionalSwitch);
 		Console.WriteLine ("> Local scores");
-		showDomain (localSwitch, regionalSwitch);
+		showDomain (localSwitch);
 		foreach (Exception e in Host.errors)
 		{
 			Console.Error.WriteLine ("script error: " + e.Message);
@@ -238,9 +238,9 @@ static class Program
 		table.namesLabel = plainLabel ("Names");
 		table.scoresLabel = plainLabel ("Scores");
 		highScores.SetActive (true);
-		localSwitch = inactive ("Local");
+		localSwitch = new GameObject ("Local");
 		localSwitch.AddComponent<SwitchToLocal> ().HSGM = table;
-		regionalSwitch = inactive ("Regional");
+		regionalSwitch = new GameObject ("Regional");
 		regionalSwitch.AddComponent<SwitchToRegional> ().HSGM = table;
 	}
 	#endregion
@@ -303,14 +303,12 @@ static class Program
 	}
 
 	/// <summary>
-	/// Switches the table to one domain, as the screen's tab does by showing its switch.
+	/// Switches the table to one domain, as a player does by clicking its switch.
 	/// </summary>
-	private static void showDomain (GameObject on, GameObject off)
+	private static void showDomain (GameObject button)
 	{
-		off.SetActive (false);
-		on.SetActive (true);
+		button.SendMessage ("OnClick");
 		Host.Frame ();
-		on.SetActive (false);
 		foreach (string name in new string[] { "Place", "First name", "First score", "Names", "Scores" })
 		{
 			Console.WriteLine (name + ": " + GameObject.Find (name).GetComponent<UILabel> ().text.Trim ().Replace ("\n", " | "));

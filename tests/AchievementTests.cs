@@ -1,6 +1,6 @@
 /*
  * The stored achievement string, one flag a Name by enum value, reset when missing or longer
- * than 11; sign-in against the stand-in, which refuses.
+ * than 11 and padded when shorter than the list; sign-in against the stand-in, which refuses.
  */
 using UnityEngine;
 using Xunit;
@@ -29,7 +29,8 @@ public class AchievementTests : GameTest
 	[InlineData (null, "00000000")]
 	[InlineData ("00000100000", "00000100000")]
 	[InlineData ("000001000000", "00000000")]
-	public void StoredStringIsKeptUpToElevenCharactersElseReset (string stored, string kept)
+	[InlineData ("000001", "00000100")]
+	public void StoredStringIsKeptUpToElevenCharactersPaddedWhenShortElseReset (string stored, string kept)
 	{
 		if (stored != null)
 		{
@@ -38,6 +39,7 @@ public class AchievementTests : GameTest
 		KeptObjects ();
 		Assert.Equal (kept, PlayerPrefs.GetString (Acheivements.key));
 		Assert.Equal (kept [5] == '1', AchievementManagerSingleton.get ().hasAlreadyCompletedAchievement (Acheivements.Name.ClassicMastery));
+		Assert.False (AchievementManagerSingleton.get ().hasAlreadyCompletedAchievement (Acheivements.Name.SeventeenBlocks));
 	}
 
 	[Theory]

@@ -50,6 +50,24 @@ public class ClassicRoundTests : BoardTest
 	}
 
 	[Fact]
+	public void ATouchLiftedPartWayPutsTheBlockBack ()
+	{
+		Level level = Still<Level> ();
+		Block block = Place (level, 1, 2, "Blue");
+		Input.mousePresent = false;
+		Vector2 from = block.xy_O;
+		foreach (TouchPhase phase in new[] { TouchPhase.Began, TouchPhase.Moved, TouchPhase.Ended })
+		{
+			Input.SetTouches (new Touch (ToScreen (from + new Vector2 (phase == TouchPhase.Began ? 0 : 0.2f, 0)), phase));
+			Host.Frame ();
+		}
+		Input.SetTouches ();
+		Host.Frame ();
+		Assert.Same (block, level.getBlock (1, 2));
+		Assert.Equal (from.x, block.transform.position.x);
+	}
+
+	[Fact]
 	public void ASpawnedBlockGrowsFromAPhantomIntoARealBlock ()
 	{
 		Level level = Round<Level> ();

@@ -128,9 +128,9 @@ public class OnlineScoreTests : FinishedRoundTest
 			{
 				new GameObject ("Score download").AddComponent<sendScoreScript> ();
 				table = Table (GameLevel.Classic, "", false);
-				local = Inactive ("Local");
+				local = new GameObject ("Local");
 				local.AddComponent<SwitchToLocal> ().HSGM = table;
-				regional = Inactive ("Regional");
+				regional = new GameObject ("Regional");
 				regional.AddComponent<SwitchToRegional> ().HSGM = table;
 				reload = Inactive ("Reload");
 				reload.AddComponent<DownloadHighScoreOnClick> ().gameLevel = GameLevel.Classic;
@@ -143,12 +143,11 @@ public class OnlineScoreTests : FinishedRoundTest
 			Assert.Equal ("P11", Text ("First name"));
 			Assert.Equal ("001100", Text ("First score"));
 			Assert.Equal ("\n\nP10\nP9\nP8\nP7\nP6\nP5\nP4\nP3\nP2\n", Text ("Names"));
-			local.SetActive (true);
+			local.SendMessage ("OnClick");
 			Host.Frame ();
 			Assert.Equal ("local", Text ("First name"));
 			Assert.Equal ("001500", Text ("First score"));
-			local.SetActive (false);
-			regional.SetActive (true);
+			regional.SendMessage ("OnClick");
 			Host.Frame ();
 			Assert.Equal ("P11", Text ("First name"));
 			reload.SetActive (true);

@@ -90,11 +90,18 @@ public class ScoreBoardTests : GameTest
 		Assert.Equal (!unlocked, shown [1].activeSelf);
 	}
 
-	[Fact]
-	public void TheScoreScreensShowTheBadgeAndTitleOfTheBestLocalScore ()
+	/// <summary>
+	/// A best score of a whole number of tiers (48000) opens that tier, and one past the last band
+	/// of each board gives its top badge and title, once.
+	/// </summary>
+	[Theory]
+	[InlineData (50000, 80000, "chromatic champion", "Puzzle Radient Beacon", "Puzzle Radient Beacon Highscore", "CHROMATIC\nCHAMPION!", "RADIANT\nBEACON!")]
+	[InlineData (48000, 48000, "chromatic champion", "Puzzle chromatic champion", "Puzzle chromatic champion Highscores", "CHROMATIC\nCHAMPION!", "CHROMATIC\nCHAMPION!")]
+	[InlineData (264000, 230000, "Super duper Nova", "Puzzle Super duper Nova", "Puzzle Super duper Nova Highscore", "GALACTIC\nEMPEROR!", "GALACTIC\nEMPEROR!")]
+	public void TheScoreScreensShowTheBadgeAndTitleOfTheBestLocalScore (int classicBest, int puzzleBest, string classicBadge, string puzzleBadge, string puzzleLocalBadge, string classicTitle, string puzzleTitle)
 	{
-		Board (GameLevel.Classic, 50000);
-		Board (GameLevel.Puzzle, 80000);
+		Board (GameLevel.Classic, classicBest);
+		Board (GameLevel.Puzzle, puzzleBest);
 		KeptObjects ();
 		Transform[] badges = {
 			With (typeof (TitleSpawnerhighscoresClassic)).transform,
@@ -106,14 +113,14 @@ public class ScoreBoardTests : GameTest
 		UILabel puzzle = With (typeof (TitleNameDisplayerHighscoresClassic), 6);
 		With (typeof (TitleNameDisplayerHighscoresPuzzle));
 		Host.Frame ();
-		string[] expected = { "chromatic champion title", "chromatic champion Highscore", "Puzzle Radient Beacon title", "Puzzle Radient Beacon Highscore" };
+		string[] expected = { classicBadge + " title", classicBadge + " Highscore", puzzleBadge + " title", puzzleLocalBadge };
 		for (int i = 0; i < 4; i++)
 		{
 			Assert.Equal (1, badges [i].childCount);
 			Assert.Equal (expected [i] + "(Clone)", badges [i].GetChild (0).name);
 		}
-		Assert.Equal ("CHROMATIC\nCHAMPION!", classic.text);
-		Assert.Equal ("RADIANT\nBEACON!", puzzle.text);
+		Assert.Equal (classicTitle, classic.text);
+		Assert.Equal (puzzleTitle, puzzle.text);
 		Assert.Empty (Host.errors);
 	}
 

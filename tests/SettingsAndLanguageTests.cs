@@ -95,6 +95,10 @@ public class SettingsAndLanguageTests : GameTest
 	[InlineData (typeof(LocalizationMainMenubutton), SystemLanguage.Chinese, "主菜单", "CJK")]
 	[InlineData (typeof(LocalizationExitbutton), SystemLanguage.Russian, "уходить", "Cyrillic")]
 	[InlineData (typeof(LocalizationMusic), SystemLanguage.Swedish, "Music", "Own")]
+	[InlineData (typeof(LocalizationCBModebutton), SystemLanguage.German, "Farbenblind", "Own")]
+	[InlineData (typeof(LocalizationJigSectorLockedbutton), SystemLanguage.Spanish, "Llega a CABALLERO LUMINOSO en el Sistema Lumi para desbloquear.", "Own")]
+	[InlineData (typeof(LocalizationLumiTextbutton), SystemLanguage.Russian, "Умирающая звезда системы. Синтез Lums создаст энергию для ее поддержания.", "Cyrillic")]
+	[InlineData (typeof(LocalizationPhotomode), SystemLanguage.Japanese, "光過敏性", "CJK")]
 	public void LabelShowsItsTextAndFontInTheSystemLanguageOrEnglish (Type script, SystemLanguage language, string text, string font)
 	{
 		UILabel label = Localized (script, language);

@@ -2,7 +2,8 @@
  * Keeps one '0' or '1' character per achievement in a single PlayerPrefs string, indexed by the
  * Name enum value, and reports newly completed achievements to Google Play or Game Center through
  * Unity's Social API. The constructor fetches the manager component and builds the id table. It
- * then resets the stored string when the string is missing or longer than 11 characters.
+ * then resets the stored string when the string is missing or longer than 11 characters, and pads
+ * a shorter string than the list with '0's.
  * Completing an achievement always sets its flag locally first; the platform report happens only
  * when the manager says the player is logged in.
  */
@@ -56,6 +57,9 @@ public class Acheivements
 		
 		if(!PlayerPrefs.HasKey(key) || PlayerPrefs.GetString(key).Length > 11){
 			createStoredData();
+		}
+		else if(PlayerPrefs.GetString(key).Length < achvs.Count){
+			PlayerPrefs.SetString(key, PlayerPrefs.GetString(key).PadRight(achvs.Count, '0'));
 		}
 	}
 	

@@ -3,10 +3,11 @@
  * Center on iPhone and none elsewhere. It also tracks whether sign-in succeeded. Start marks it to
  * survive scene loads and builds the store, so store calls made before Start hit a null field.
  * After a successful sign-in it loads the service's achievements and re-reports any that are
- * complete locally but not at 100 percent there. The on/off choice for the service lives in
- * PlayerPrefs under "Social" as 1 or 0.
+ * complete locally but missing or not at 100 percent there. The on/off choice for the service
+ * lives in PlayerPrefs under "Social" as 1 or 0.
  */
 using UnityEngine;
+using UnityEngine.SocialPlatforms;
 using System;
 
 public class AchievementManagerSingleton : MonoBehaviour
@@ -146,14 +147,16 @@ public class AchievementManagerSingleton : MonoBehaviour
 	
 	public void ensureAcheivementsAreUpToDate(){
 		Social.LoadAchievements (achievements => {
-			// Treats the service's array index as the enum value, so the service's order must
-			// match Name.
-			for(int i = 0; i < achievements.Length; i++){
+			// Finds each local achievement among the service's by its platform id, so the service's
+			// list may lack it or hold it in any order.
+			for(int i = 0; i < Enum.GetValues(typeof(Acheivements.Name)).Length; i++){
 				// Copied on each pass so that each callback sees its own value rather than the
 				// shared loop counter.
 				Acheivements.Name achName = (Acheivements.Name)i;
+				ACHV achv = acheivements.getACHV(achName);
+				IAchievement reported = Array.Find(achievements, a => a.id == (getSocialType() == SocialType.GooglePlay ? achv.GPVal : achv.GCVal));
 				
-				if(acheivements.hasAlreadyCompletedAcheivement((Acheivements.Name)i) && achievements[i].percentCompleted != 100){
+				if(acheivements.hasAlreadyCompletedAcheivement((Acheivements.Name)i) && (reported == null || reported.percentCompleted != 100)){
 					acheivements.declareCompletedAcheivement((Acheivements.Name)i, (bool success) => {
 						
 						

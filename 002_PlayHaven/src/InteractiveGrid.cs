@@ -91,7 +91,7 @@ public class InteractiveGrid : Grid
 				changeTouchAndBlockStart(boardCFG.snapToBlockEdgeX(curTouch,blockBeingMovedX - 1),blockBeingMovedX - 1,blockBeingMovedY);
 			}			
 			else			
-				moveSpace(blockBeingMovedX,blockBeingMovedY, -boardCFG.BlockHeight * percentageShifted * InteractiveGrid.boardJumpP, 0.0f);
+				moveSpace(blockBeingMovedX,blockBeingMovedY, -boardCFG.BlockWidth * percentageShifted * InteractiveGrid.boardJumpP, 0.0f);
 		}
 		if (dirBeingMoved == Direction.Right)
 		{
@@ -101,7 +101,7 @@ public class InteractiveGrid : Grid
 				changeTouchAndBlockStart(boardCFG.snapToBlockEdgeX(curTouch,blockBeingMovedX + 1),blockBeingMovedX + 1, blockBeingMovedY);
 			}			
 			else			
-				moveSpace(blockBeingMovedX,blockBeingMovedY, boardCFG.BlockHeight * percentageShifted * InteractiveGrid.boardJumpP, 0.0f);
+				moveSpace(blockBeingMovedX,blockBeingMovedY, boardCFG.BlockWidth * percentageShifted * InteractiveGrid.boardJumpP, 0.0f);
 		}
 	}
 	//detetmines percent you have to move the block in due to dragging
@@ -156,17 +156,17 @@ public class InteractiveGrid : Grid
 			{
 				//locaetes where you touched basesd on the camera
 				curTouch = new Vector2(Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position).x, Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position).y);
-				//resets the board of the touch ends
-				if (Input.GetTouch(0).phase == TouchPhase.Ended)
-				{
-					resetBoard ();
-				}
 				//determines where the touch started if it began on the touch
 				if (Input.GetTouch (0).phase == TouchPhase.Began) {
 					touchStart = curTouch;
 					blockStart = new Vector2 (boardCFG.getBlockXFromX (curTouch.x), boardCFG.getBlockYFromY (curTouch.y));
 				}
 				adjustBoard (curTouch);
+				//resets the board of the touch ends
+				if (Input.GetTouch(0).phase == TouchPhase.Ended)
+				{
+					resetBoard ();
+				}
 			}
 			//if you clicked the screen
 			if (Input.mousePresent)

@@ -85,7 +85,7 @@ public class LevelBase : MonoBehaviour
         }
         else if (boardCFG.Paused)
         {
-            return timeWhenPaused - startTime;
+            return (timeWhenPaused - startTime) - totalPausedTime;
         }
         else
         {

@@ -57,7 +57,7 @@ public class LocalizationCBModebutton : MonoBehaviour {
 		}
 		if (lfh.Getlanguage() == SystemLanguage.German)
 		{
-			thing.text = "Beenden";
+			thing.text = "Farbenblind";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Spanish)
 		{

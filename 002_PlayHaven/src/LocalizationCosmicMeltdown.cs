@@ -61,11 +61,11 @@ public class LocalizationCosmicMeltdown : MonoBehaviour {
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Spanish)
 		{
-			thing.text = "Fusão\nCósmica";
+			thing.text = "Fusión\nCósmica";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Portuguese)
 		{
-			thing.text = "meltdown\nCósmica";
+			thing.text = "Fusão\nCósmica";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Korean)
 		{

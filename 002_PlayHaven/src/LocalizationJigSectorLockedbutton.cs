@@ -49,7 +49,7 @@ public class LocalizationJigSectorLockedbutton : MonoBehaviour
 		}
 		if (this.lfh.Getlanguage() == SystemLanguage.Spanish)
 		{
-			component.text = "Alcança o CAVALEIRO LUMINOSO no Sistema Lumi para desbloquear.";
+			component.text = "Llega a CABALLERO LUMINOSO en el Sistema Lumi para desbloquear.";
 		}
 		if (this.lfh.Getlanguage() == SystemLanguage.Portuguese)
 		{

@@ -91,7 +91,7 @@ public class LocalizationLumiTextbutton : MonoBehaviour {
 
         if (lfh.Getlanguage() == SystemLanguage.Russian )
         {
-            lable.text = "Умирающая звезда системы. Синтез Lums не создаст энергию для ее поддержания.";
+            lable.text = "Умирающая звезда системы. Синтез Lums создаст энергию для ее поддержания.";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Dutch)

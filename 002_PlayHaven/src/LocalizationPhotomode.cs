@@ -81,7 +81,7 @@ public class LocalizationPhotomode : MonoBehaviour {
         if (lfh.Getlanguage() == SystemLanguage.Japanese)
         {
 
-			lable.text = "감광성의";
+			lable.text = "光過敏性";
 
         }
 

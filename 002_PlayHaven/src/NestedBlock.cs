@@ -58,9 +58,8 @@ public class NestedBlock : Block {
 	{
 		List<string> colors = PubVariables.Colors.allColors.ToList<string>();
 		colors.Remove(color);
-		System.Random rand = new System.Random();
 		int numColors = colors.Count;
-		int randomIdx = rand.Next(numColors);
+		int randomIdx = UnityEngine.Random.Range(0, numColors);
 		return colors[randomIdx];
     }
 }

@@ -10,10 +10,10 @@ public class SwitchToLocal : MonoBehaviour
 
 	private void Update()
 	{
-		this.HSGM.switchToDomain(HSDefs.Domain.Device);
 	}
 
 	private void OnClick()
 	{
+		this.HSGM.switchToDomain(HSDefs.Domain.Device);
 	}
 }

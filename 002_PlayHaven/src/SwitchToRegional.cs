@@ -10,10 +10,10 @@ public class SwitchToRegional : MonoBehaviour
 
 	private void Update()
 	{
-		this.HSGM.switchToDomain(HSDefs.Domain.Global);
 	}
 
 	private void OnClick()
 	{
+		this.HSGM.switchToDomain(HSDefs.Domain.Global);
 	}
 }

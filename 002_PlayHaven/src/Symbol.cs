@@ -26,8 +26,7 @@ public class Symbol
 	public static Symbol generateRandomSymbol()
 	{
 		Array values = Enum.GetValues(typeof(SymbolType));
-		System.Random random = new System.Random();
-		SymbolType symbolType = (SymbolType)values.GetValue(random.Next(values.Length));
+		SymbolType symbolType = (SymbolType)values.GetValue(UnityEngine.Random.Range(0, values.Length));
 		return new Symbol(symbolType);
 	}
 }

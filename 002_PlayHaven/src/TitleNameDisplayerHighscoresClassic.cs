@@ -118,7 +118,7 @@ public class TitleNameDisplayerHighscoresClassic : MonoBehaviour {
 				
 		}
 
-		if (Tier > 2 && Tier < 3) {
+		if (Tier >= 2 && Tier < 3) {
 
 			if (lfh.Getlanguage () == SystemLanguage.English) {
 				fontd.text = ("PRISMATIC\nLANTERN!");
@@ -159,7 +159,7 @@ public class TitleNameDisplayerHighscoresClassic : MonoBehaviour {
 				
 		}
 
-		if (Tier > 3 && Tier < 4) {
+		if (Tier >= 3 && Tier < 4) {
 
 			if (lfh.Getlanguage () == SystemLanguage.English) {
 				fontd.text = ("CHROMATIC\nCHAMPION!");
@@ -200,7 +200,7 @@ public class TitleNameDisplayerHighscoresClassic : MonoBehaviour {
 				
 		}
 
-		if (Tier > 4 && Tier < 5) {
+		if (Tier >= 4 && Tier < 5) {
 
 			if (lfh.Getlanguage () == SystemLanguage.English) {
 				fontd.text = ("RADIANT\nBEACON!");
@@ -241,7 +241,7 @@ public class TitleNameDisplayerHighscoresClassic : MonoBehaviour {
 				
 		}
 
-		if (Tier > 5 && Tier < 6) {
+		if (Tier >= 5 && Tier < 6) {
 
 			if (lfh.Getlanguage () == SystemLanguage.English) {
 				fontd.text = ("LUMINOUS\nKNIGHT!");
@@ -282,7 +282,7 @@ public class TitleNameDisplayerHighscoresClassic : MonoBehaviour {
 				
 		}
 
-		if (Tier > 6 && Tier < 7) {
+		if (Tier >= 6 && Tier < 7) {
 
 			if (lfh.Getlanguage () == SystemLanguage.English) {
 				fontd.text = ("BRILLIANT\nCRUSADER!");
@@ -323,7 +323,7 @@ public class TitleNameDisplayerHighscoresClassic : MonoBehaviour {
 				
 		}
 
-		if (Tier > 7 && Tier < 8) {
+		if (Tier >= 7 && Tier < 8) {
 
 			if (lfh.Getlanguage () == SystemLanguage.English) {
 				fontd.text = ("INCANDESCENT\nHERO!");
@@ -364,7 +364,7 @@ public class TitleNameDisplayerHighscoresClassic : MonoBehaviour {
 				
 		}
 
-		if (Tier > 8 && Tier < 9) {
+		if (Tier >= 8 && Tier < 9) {
 
 			if (lfh.Getlanguage () == SystemLanguage.English) {
 				fontd.text = ("SUPERNOVA!");
@@ -405,7 +405,7 @@ public class TitleNameDisplayerHighscoresClassic : MonoBehaviour {
 				
 		}
 
-		if (Tier > 9 && Tier < 10) {
+		if (Tier >= 9 && Tier < 10) {
 			
 			if (lfh.Getlanguage () == SystemLanguage.English) {
 				fontd.text = ("MEGANOVA!");
@@ -446,7 +446,7 @@ public class TitleNameDisplayerHighscoresClassic : MonoBehaviour {
 				
 		}
 
-		if (Tier > 10) {
+		if (Tier >= 10) {
 			if (lfh.Getlanguage () == SystemLanguage.English) {
 				fontd.text = ("GALACTIC\nEMPEROR!");
 			}

@@ -22,47 +22,47 @@ public class TitleSpawnerhighscoresClassic : MonoBehaviour {
 			splosion.transform.parent = (transform);
 		}
 
-		if (Tier > 2 && Tier < 3) {
+		if (Tier >= 2 && Tier < 3) {
 			GameObject splosion = (GameObject)Instantiate(Resources.Load("Prismatic Lanturn title"), transform.position, transform.rotation);
 			splosion.transform.parent = (transform);
 		}
 
-		if (Tier > 3 && Tier < 4) {
+		if (Tier >= 3 && Tier < 4) {
 			GameObject splosion = (GameObject)Instantiate(Resources.Load("chromatic champion title"), transform.position, transform.rotation);
 			splosion.transform.parent = (transform);
 		}
 
-		if (Tier > 4 && Tier < 5) {
+		if (Tier >= 4 && Tier < 5) {
 			GameObject splosion = (GameObject)Instantiate(Resources.Load("Radient Beacon title"), transform.position, transform.rotation);
 			splosion.transform.parent = (transform);
 		}
 
-		if (Tier > 5 && Tier < 6) {
+		if (Tier >= 5 && Tier < 6) {
 			GameObject splosion = (GameObject)Instantiate(Resources.Load("Incadesent Beacon title"), transform.position, transform.rotation);
 			splosion.transform.parent = (transform);
 		}
 
-		if (Tier > 6 && Tier < 7) {
+		if (Tier >= 6 && Tier < 7) {
 			GameObject splosion = (GameObject)Instantiate(Resources.Load("untitled 2 title"), transform.position, transform.rotation);
 			splosion.transform.parent = (transform);
 		}
 
-		if (Tier > 7 && Tier < 8) {
+		if (Tier >= 7 && Tier < 8) {
 			GameObject splosion = (GameObject)Instantiate(Resources.Load("untitled 3 title"), transform.position, transform.rotation);
 			splosion.transform.parent = (transform);
 		}
 
-		if (Tier > 8 && Tier < 9) {
+		if (Tier >= 8 && Tier < 9) {
 			GameObject splosion = (GameObject)Instantiate(Resources.Load("untitled 1 title"), transform.position, transform.rotation);
 			splosion.transform.parent = (transform);
 		}
 
-		if (Tier > 9 && Tier < 10) {
+		if (Tier >= 9 && Tier < 10) {
 			GameObject splosion = (GameObject)Instantiate(Resources.Load("Super Nova title"), transform.position, transform.rotation);
 			splosion.transform.parent = (transform);
 		}
 
-		if (Tier > 10 && Tier < 11) {
+		if (Tier >= 10) {
 			GameObject splosion = (GameObject)Instantiate(Resources.Load("Super duper Nova title"), transform.position, transform.rotation);
 			splosion.transform.parent = (transform);
 		}

@@ -19,7 +19,7 @@ public class loopinggriddisplay : MonoBehaviour {
 	void Update()
 	{
 		targetPositionL = new Vector3(otherGameObjectL.transform.position.x+10.0888f,otherGameObjectL.transform.position.y, 0);
-		targetPositionR = new Vector3(otherGameObjectR.transform.position.x-10.0888f,otherGameObjectL.transform.position.y, 0);
+		targetPositionR = new Vector3(otherGameObjectR.transform.position.x-10.0888f,otherGameObjectR.transform.position.y, 0);
 		position = otherGameObject.transform.position.x;
 		mypositionx = transform.position.x;
 		mypositiony = transform.position.y;

@@ -11,6 +11,7 @@ namespace UnityEngine.SocialPlatforms {
 	}
 
 	public interface IAchievement {
+		string id { get; set; }
 		double percentCompleted { get; set; }
 	}
 }
