@@ -91,8 +91,8 @@ public class ScoreBoardTests : GameTest
 	}
 
 	/// <summary>
-	/// A best score of a whole number of tiers (48000) opens that tier, and one past the last band
-	/// of each board gives its top badge and title, once.
+	/// A best score of a whole number of tiers (48000) opens that tier, and one in each board's top
+	/// band gives its top badge and title, once.
 	/// </summary>
 	[Theory]
 	[InlineData (50000, 80000, "chromatic champion", "Puzzle Radient Beacon", "Puzzle Radient Beacon Highscore", "CHROMATIC\nCHAMPION!", "RADIANT\nBEACON!")]

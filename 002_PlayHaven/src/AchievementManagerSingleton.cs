@@ -154,7 +154,8 @@ public class AchievementManagerSingleton : MonoBehaviour
 				// shared loop counter.
 				Acheivements.Name achName = (Acheivements.Name)i;
 				ACHV achv = acheivements.getACHV(achName);
-				IAchievement reported = Array.Find(achievements, a => a.id == (getSocialType() == SocialType.GooglePlay ? achv.GPVal : achv.GCVal));
+				string id = getSocialType() == SocialType.GooglePlay ? achv.GPVal : achv.GCVal;
+				IAchievement reported = Array.Find(achievements, a => a.id == id);
 				
 				if(acheivements.hasAlreadyCompletedAcheivement((Acheivements.Name)i) && (reported == null || reported.percentCompleted != 100)){
 					acheivements.declareCompletedAcheivement((Acheivements.Name)i, (bool success) => {
