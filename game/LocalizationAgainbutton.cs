@@ -22,22 +22,22 @@ public class LocalizationAgainbutton : MonoBehaviour {
 		korea = fontHolder.font;
 		chijap = fontHolder.font;
 
-		UILabel thing = GetComponent<UILabel>();
+		UILabel label = GetComponent<UILabel>();
 		if (lfh.Getlanguage() == SystemLanguage.Korean)
 		{
-			thing.font = korea;
+			label.font = korea;
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Japanese)
 		{
-			thing.font = chijap;
+			label.font = chijap;
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Chinese)
 		{
-			thing.font = chijap;
+			label.font = chijap;
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Russian)
 		{
-			thing.font = russ;
+			label.font = russ;
 		}
 
 
@@ -45,51 +45,51 @@ public class LocalizationAgainbutton : MonoBehaviour {
 
 		if (lfh.Getlanguage() == SystemLanguage.English)
 		{
-			thing.text = "Again?";
+			label.text = "Again?";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.French)
 		{
-			thing.text = "Encore";
+			label.text = "Encore";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Italian)
 		{
-			thing.text = "Di nuovo";
+			label.text = "Di nuovo";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.German)
 		{
-			thing.text = "Noch einmal";
+			label.text = "Noch einmal";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Spanish)
 		{
-			thing.text = "De nuevo";
+			label.text = "De nuevo";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Portuguese)
 		{
-			thing.text = "Repetir";
+			label.text = "Repetir";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Korean)
 		{
-			thing.text = "다시";
+			label.text = "다시";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Japanese)
 		{
-			thing.text = "もう一度";
+			label.text = "もう一度";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Chinese)
 		{
-			thing.text = "再一次";
+			label.text = "再一次";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Russian)
 		{
-			thing.text = "снова";
+			label.text = "снова";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Dutch)
 		{
-			thing.text = "Opnieuw";
+			label.text = "Opnieuw";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Turkish)
 		{
-			thing.text = "Tekrar";
+			label.text = "Tekrar";
 		}
 
 

@@ -22,22 +22,22 @@ public class LocalizationBackbutton : MonoBehaviour {
 		korea = fontHolder.font;
 		chijap = fontHolder.font;
 
-		UILabel thing = GetComponent<UILabel>();
+		UILabel label = GetComponent<UILabel>();
 		if (lfh.Getlanguage() == SystemLanguage.Korean)
 		{
-			thing.font = korea;
+			label.font = korea;
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Japanese)
 		{
-			thing.font = chijap;
+			label.font = chijap;
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Chinese)
 		{
-			thing.font = chijap;
+			label.font = chijap;
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Russian)
 		{
-			thing.font = russ;
+			label.font = russ;
 		}
 
 
@@ -45,51 +45,51 @@ public class LocalizationBackbutton : MonoBehaviour {
 
 		if (lfh.Getlanguage() == SystemLanguage.English)
 		{
-			thing.text = "Back";
+			label.text = "Back";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.French)
 		{
-			thing.text = "Retour";
+			label.text = "Retour";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Italian)
 		{
-			thing.text = "Indietro";
+			label.text = "Indietro";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.German)
 		{
-			thing.text = "Zurück";
+			label.text = "Zurück";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Spanish)
 		{
-			thing.text = "Volver";
+			label.text = "Volver";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Portuguese)
 		{
-			thing.text = "Retroceder";
+			label.text = "Retroceder";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Korean)
 		{
-			thing.text = "뒤로 가기";
+			label.text = "뒤로 가기";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Japanese)
 		{
-			thing.text = "戻る";
+			label.text = "戻る";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Chinese)
 		{
-			thing.text = "返回";
+			label.text = "返回";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Russian)
 		{
-			thing.text = "назад";
+			label.text = "назад";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Dutch)
 		{
-			thing.text = "Terug";
+			label.text = "Terug";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Turkish)
 		{
-			thing.text = "Geri";
+			label.text = "Geri";
 		}
 
 

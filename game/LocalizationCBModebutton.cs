@@ -22,22 +22,22 @@ public class LocalizationCBModebutton : MonoBehaviour {
 		korea = fontHolder.font;
 		chijap = fontHolder.font;
 
-		UILabel thing = GetComponent<UILabel>();
+		UILabel label = GetComponent<UILabel>();
 		if (lfh.Getlanguage() == SystemLanguage.Korean)
 		{
-			thing.font = korea;
+			label.font = korea;
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Japanese)
 		{
-			thing.font = chijap;
+			label.font = chijap;
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Chinese)
 		{
-			thing.font = chijap;
+			label.font = chijap;
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Russian)
 		{
-			thing.font = russ;
+			label.font = russ;
 		}
 
 
@@ -45,51 +45,51 @@ public class LocalizationCBModebutton : MonoBehaviour {
 
 		if (lfh.Getlanguage() == SystemLanguage.English)
 		{
-			thing.text = "Color Blind";
+			label.text = "Color Blind";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.French)
 		{
-			thing.text = "Daltonien";
+			label.text = "Daltonien";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Italian)
 		{
-			thing.text = "Daltonico";
+			label.text = "Daltonico";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.German)
 		{
-			thing.text = "Farbenblind";
+			label.text = "Farbenblind";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Spanish)
 		{
-			thing.text = "Daltónico";
+			label.text = "Daltónico";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Portuguese)
 		{
-			thing.text = "Daltônico";
+			label.text = "Daltônico";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Korean)
 		{
-			thing.text = "색맹의";
+			label.text = "색맹의";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Japanese)
 		{
-			thing.text = "色覚異常の";
+			label.text = "色覚異常の";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Chinese)
 		{
-			thing.text = "色盲";
+			label.text = "色盲";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Russian)
 		{
-			thing.text = "не различающий цвета";
+			label.text = "не различающий цвета";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Dutch)
 		{
-			thing.text = "kleurenblind";
+			label.text = "kleurenblind";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Turkish)
 		{
-			thing.text = "renk Körlüğü";
+			label.text = "renk Körlüğü";
 		}
 
 

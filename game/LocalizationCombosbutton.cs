@@ -22,22 +22,22 @@ public class LocalizationCombosbutton : MonoBehaviour {
 		korea = fontHolder.font;
 		chijap = fontHolder.font;
 
-		UILabel thing = GetComponent<UILabel>();
+		UILabel label = GetComponent<UILabel>();
 		if (lfh.Getlanguage() == SystemLanguage.Korean)
 		{
-			thing.font = korea;
+			label.font = korea;
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Japanese)
 		{
-			thing.font = chijap;
+			label.font = chijap;
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Chinese)
 		{
-			thing.font = chijap;
+			label.font = chijap;
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Russian)
 		{
-			thing.font = russ;
+			label.font = russ;
 		}
 
 
@@ -45,51 +45,51 @@ public class LocalizationCombosbutton : MonoBehaviour {
 
 		if (lfh.Getlanguage() == SystemLanguage.English)
 		{
-			thing.text = "Combos";
+			label.text = "Combos";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.French)
 		{
-			thing.text = "combos";
+			label.text = "combos";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Italian)
 		{
-			thing.text = "Combo";
+			label.text = "Combo";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.German)
 		{
-			thing.text = "Combos";
+			label.text = "Combos";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Spanish)
 		{
-			thing.text = "combinaciones";
+			label.text = "combinaciones";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Portuguese)
 		{
-			thing.text = "conjuntos";
+			label.text = "conjuntos";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Korean)
 		{
-			thing.text = "콤보";
+			label.text = "콤보";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Japanese)
 		{
-			thing.text = "コンボ";
+			label.text = "コンボ";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Chinese)
 		{
-			thing.text = "连击";
+			label.text = "连击";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Russian)
 		{
-			thing.text = "комбо";
+			label.text = "комбо";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Dutch)
 		{
-			thing.text = "combo's";
+			label.text = "combo's";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Turkish)
 		{
-			thing.text = "kombolar";
+			label.text = "kombolar";
 		}
 
 

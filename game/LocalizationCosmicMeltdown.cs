@@ -22,22 +22,22 @@ public class LocalizationCosmicMeltdown : MonoBehaviour {
 		korea = fontHolder.font;
 		chijap = fontHolder.font;
 
-		UILabel thing = GetComponent<UILabel>();
+		UILabel label = GetComponent<UILabel>();
 		if (lfh.Getlanguage() == SystemLanguage.Korean)
 		{
-			thing.font = korea;
+			label.font = korea;
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Japanese)
 		{
-			thing.font = chijap;
+			label.font = chijap;
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Chinese)
 		{
-			thing.font = chijap;
+			label.font = chijap;
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Russian)
 		{
-			thing.font = russ;
+			label.font = russ;
 		}
 
 
@@ -45,51 +45,51 @@ public class LocalizationCosmicMeltdown : MonoBehaviour {
 
 		if (lfh.Getlanguage() == SystemLanguage.English)
 		{
-			thing.text = "COSMIC\nMELTDOWN!";
+			label.text = "COSMIC\nMELTDOWN!";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.French)
 		{
-			thing.text = "Fusion\ncosmique";
+			label.text = "Fusion\ncosmique";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Italian)
 		{
-			thing.text = "Fusione\ncosmica";
+			label.text = "Fusione\ncosmica";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.German)
 		{
-			thing.text = "Kosmische\nKernschmelze";
+			label.text = "Kosmische\nKernschmelze";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Spanish)
 		{
-			thing.text = "Fusión\nCósmica";
+			label.text = "Fusión\nCósmica";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Portuguese)
 		{
-			thing.text = "Fusão\nCósmica";
+			label.text = "Fusão\nCósmica";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Korean)
 		{
-			thing.text = "우주 붕괴";
+			label.text = "우주 붕괴";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Japanese)
 		{
-			thing.text = "宇宙の溶解";
+			label.text = "宇宙の溶解";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Chinese)
 		{
-			thing.text = "宇宙消融";
+			label.text = "宇宙消融";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Russian)
 		{
-			thing.text = "Космический\nядерный\nвзрыв";
+			label.text = "Космический\nядерный\nвзрыв";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Dutch)
 		{
-			thing.text = "Kosmische\nineenstorting";
+			label.text = "Kosmische\nineenstorting";
 		}
 		if (lfh.Getlanguage() == SystemLanguage.Turkish)
 		{
-			thing.text = "Kozmik\nErime";
+			label.text = "Kozmik\nErime";
 		}
 
 

@@ -29,78 +29,78 @@ public class LocalizationLumiTextbutton : MonoBehaviour {
 		korea = fontHolder.font;
 		chijap = fontHolder.font;
 		
-		UILabel  lable = this.GetComponent<UILabel>();
+		UILabel  label = this.GetComponent<UILabel>();
 		if (lfh.Getlanguage() == SystemLanguage.Korean ) {
-            lable.font = korea;
+            label.font = korea;
 		}
 		if(lfh.Getlanguage() == SystemLanguage.Japanese) {
-			lable.font = chijap;
+			label.font = chijap;
 		}
 		
 		if(lfh.Getlanguage() == SystemLanguage.Chinese ) {
-			lable.font = chijap;
+			label.font = chijap;
 		}
 		if(lfh.Getlanguage() == SystemLanguage.Russian ) {
-			lable.font = russ;
+			label.font = russ;
 		}
 
         if (lfh.Getlanguage() == SystemLanguage.English)
         {
-            lable.text = "A dying star system. Fusing lums will create energy to sustain it.";
+            label.text = "A dying star system. Fusing lums will create energy to sustain it.";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.French)
         {
-            lable.text = "Un système stellaire qui se meurt. La fusion de lums créera l'énergie nécessaire pour le préserver.";
+            label.text = "Un système stellaire qui se meurt. La fusion de lums créera l'énergie nécessaire pour le préserver.";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Italian)
         {
-            lable.text = "Un sistema di stelle che sta per morire. I Lum che si fondono creeranno energia per sostenerlo.";
+            label.text = "Un sistema di stelle che sta per morire. I Lum che si fondono creeranno energia per sostenerlo.";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.German)
         {
-			lable.text = "Ein sterbendes Sternensystem. Fusionierende Lums erzeugen die nötige Energie, um es am Leben zu erhalten.";
+			label.text = "Ein sterbendes Sternensystem. Fusionierende Lums erzeugen die nötige Energie, um es am Leben zu erhalten.";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Spanish)
         {
-			lable.text = "Sistema de estrellas que muere. La fusión de lums creará energía para mantenerlo con vida.";
+			label.text = "Sistema de estrellas que muere. La fusión de lums creará energía para mantenerlo con vida.";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Portuguese)
         {
-            lable.text = "Um sistema estelar moribundo. Lums em fusão vão criar energia para o sustentar.";
+            label.text = "Um sistema estelar moribundo. Lums em fusão vão criar energia para o sustentar.";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Korean)
         {
-			lable.text = "소멸하는 별 시스템. 융합하는 Lums가 지속 에너지를 생성합니다.";	
+			label.text = "소멸하는 별 시스템. 융합하는 Lums가 지속 에너지를 생성합니다.";	
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Japanese)
         {
-			lable.text = "瀕死の恒星系。Lumsを融合させればこれを維持するためのエネルギーを生み出すことができる。";
+			label.text = "瀕死の恒星系。Lumsを融合させればこれを維持するためのエネルギーを生み出すことができる。";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Chinese)
         {
-			lable.text = "一个星系正濒临死亡。融化 lums 将能释放能量来维持星系的存续。";
+			label.text = "一个星系正濒临死亡。融化 lums 将能释放能量来维持星系的存续。";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Russian )
         {
-            lable.text = "Умирающая звезда системы. Синтез Lums создаст энергию для ее поддержания.";
+            label.text = "Умирающая звезда системы. Синтез Lums создаст энергию для ее поддержания.";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Dutch)
         {
-			lable.text = "Een stervend sterrenstelsel. Fuseer Lums en schep energie om het stelsel te behouden.";
+			label.text = "Een stervend sterrenstelsel. Fuseer Lums en schep energie om het stelsel te behouden.";
         }
         if (lfh.Getlanguage() == SystemLanguage.Turkish)
         {
-			lable.text = "Nesli tükenen bir yıldız sistemidir. Birleşen lums bunu sürdürmek için enerji yaratır.";
+			label.text = "Nesli tükenen bir yıldız sistemidir. Birleşen lums bunu sürdürmek için enerji yaratır.";
         }
     }	
 	

@@ -29,67 +29,67 @@ public class LocalizationLumsFusedbutton : MonoBehaviour {
 		korea = fontHolder.font;
 		chijap = fontHolder.font;
 		
-		UILabel  lable = this.GetComponent<UILabel>();
+		UILabel  label = this.GetComponent<UILabel>();
 		if (lfh.Getlanguage() == SystemLanguage.Korean ) {
-            lable.font = korea;
+            label.font = korea;
 		}
 		if(lfh.Getlanguage() == SystemLanguage.Japanese) {
-			lable.font = chijap;
+			label.font = chijap;
 		}
 		
 		if(lfh.Getlanguage() == SystemLanguage.Chinese ) {
-			lable.font = chijap;
+			label.font = chijap;
 		}
 		if(lfh.Getlanguage() == SystemLanguage.Russian ) {
-			lable.font = russ;
+			label.font = russ;
 		}
 
         if (lfh.Getlanguage() == SystemLanguage.English)
         {
-            lable.text = "Lums Fused";
+            label.text = "Lums Fused";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.French)
         {
-			lable.transform.localScale = new Vector3(0.032f, 0.032f, 0.032f);
-			lable.text = "Lums fusionnés";
+			label.transform.localScale = new Vector3(0.032f, 0.032f, 0.032f);
+			label.text = "Lums fusionnés";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Italian)
         {
-			lable.text = "Lum fusi";
+			label.text = "Lum fusi";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.German)
         {
-			lable.transform.localScale = new Vector3(0.03f, 0.03f, 0.03f);
-			lable.text = "Fusionierte Lums";
+			label.transform.localScale = new Vector3(0.03f, 0.03f, 0.03f);
+			label.text = "Fusionierte Lums";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Spanish)
         {
-			lable.transform.localScale = new Vector3(0.03f, 0.03f, 0.03f);
-			lable.text = "Lums fusionados";
+			label.transform.localScale = new Vector3(0.03f, 0.03f, 0.03f);
+			label.text = "Lums fusionados";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Portuguese)
         {
-			lable.transform.localScale = new Vector3(0.03f, 0.03f, 0.03f);
-			lable.text = "Lums fundidos";
+			label.transform.localScale = new Vector3(0.03f, 0.03f, 0.03f);
+			label.text = "Lums fundidos";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Korean)
         {
 
-			lable.transform.localScale = new Vector3(0.03f, 0.03f, 0.03f);
-			lable.text = "융합된 Lums";
+			label.transform.localScale = new Vector3(0.03f, 0.03f, 0.03f);
+			label.text = "융합된 Lums";
 		
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Japanese)
         {
 
-			lable.text = "融合しLUMS";
+			label.text = "融合しLUMS";
 
         }
 
@@ -97,24 +97,24 @@ public class LocalizationLumsFusedbutton : MonoBehaviour {
         {
 
 
-			lable.text = "Lums 已融合";
+			label.text = "Lums 已融合";
 
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Russian )
         {
-			lable.transform.localScale = new Vector3(0.03f, 0.03f, 0.03f);
-			lable.text = "Lums после\nсинтеза";
+			label.transform.localScale = new Vector3(0.03f, 0.03f, 0.03f);
+			label.text = "Lums после\nсинтеза";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Dutch)
         {
-			lable.transform.localScale = new Vector3(0.03f, 0.03f, 0.03f);
-			lable.text = "Gefuseerde Lums";
+			label.transform.localScale = new Vector3(0.03f, 0.03f, 0.03f);
+			label.text = "Gefuseerde Lums";
         }
         if (lfh.Getlanguage() == SystemLanguage.Turkish)
         {
-			lable.text = "birleşen Lums";
+			label.text = "birleşen Lums";
 	    }
     }	
 	

@@ -29,68 +29,68 @@ public class LocalizationMainMenubutton : MonoBehaviour {
 		korea = fontHolder.font;
 		chijap = fontHolder.font;
 		
-		UILabel  lable = this.GetComponent<UILabel>();
+		UILabel  label = this.GetComponent<UILabel>();
 		if (lfh.Getlanguage() == SystemLanguage.Korean ) {
-            lable.font = korea;
+            label.font = korea;
 		}
 		if(lfh.Getlanguage() == SystemLanguage.Japanese) {
-			lable.font = chijap;
+			label.font = chijap;
 		}
 		
 		if(lfh.Getlanguage() == SystemLanguage.Chinese ) {
-			lable.font = chijap;
+			label.font = chijap;
 		}
 		if(lfh.Getlanguage() == SystemLanguage.Russian ) {
-			lable.font = russ;
+			label.font = russ;
 		}
 
         if (lfh.Getlanguage() == SystemLanguage.English)
         {
-            lable.text = "Main Menu";
+            label.text = "Main Menu";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.French)
         {
 
-			lable.transform.localScale = new Vector3(26.5f, 26.5f, 26.5f);
-			lable.text = "Menu principal";
+			label.transform.localScale = new Vector3(26.5f, 26.5f, 26.5f);
+			label.text = "Menu principal";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Italian)
         {
 
-			lable.transform.localScale = new Vector3(25f, 25f, 25f);
-			lable.text = "Menu principale";
+			label.transform.localScale = new Vector3(25f, 25f, 25f);
+			label.text = "Menu principale";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.German)
         {
-			lable.text = "Hauptmenü";
+			label.text = "Hauptmenü";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Spanish)
         {
 
-			lable.transform.localScale = new Vector3(26.5f, 26.5f, 26.5f);
-			lable.text = "Menú principal";
+			label.transform.localScale = new Vector3(26.5f, 26.5f, 26.5f);
+			label.text = "Menú principal";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Portuguese)
         {
 
-			lable.transform.localScale = new Vector3(26.5f, 26.5f, 26.5f);
-			lable.text = "Menu Principal";
+			label.transform.localScale = new Vector3(26.5f, 26.5f, 26.5f);
+			label.text = "Menu Principal";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Korean )
         {
-			lable.text = "기본 메뉴";
+			label.text = "기본 메뉴";
 		}
         if (lfh.Getlanguage() == SystemLanguage.Japanese)
         {
 
-			lable.transform.localScale = new Vector3(26.5f, 26.5f, 26.5f);
-			lable.text = "メインメニュー";
+			label.transform.localScale = new Vector3(26.5f, 26.5f, 26.5f);
+			label.text = "メインメニュー";
 
         }
 
@@ -98,22 +98,22 @@ public class LocalizationMainMenubutton : MonoBehaviour {
         {
 
 
-			lable.text = "主菜单";
+			label.text = "主菜单";
 
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Russian )
         {
-			lable.text = "Главное меню";
+			label.text = "Главное меню";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Dutch)
         {
-			lable.text = "Hoofdmenu";
+			label.text = "Hoofdmenu";
         }
         if (lfh.Getlanguage() == SystemLanguage.Turkish)
         {
-            lable.text = "Ana Menü";
+            label.text = "Ana Menü";
 	    }
     }	
 	

@@ -29,59 +29,59 @@ public class LocalizationMoreGamesbutton : MonoBehaviour {
 		korea = fontHolder.font;
 		chijap = fontHolder.font;
 		
-		UILabel  lable = this.GetComponent<UILabel>();
+		UILabel  label = this.GetComponent<UILabel>();
 		if (lfh.Getlanguage() == SystemLanguage.Korean ) {
-            lable.font = korea;
+            label.font = korea;
 		}
 		if(lfh.Getlanguage() == SystemLanguage.Japanese) {
-			lable.font = chijap;
+			label.font = chijap;
 		}
 		
 		if(lfh.Getlanguage() == SystemLanguage.Chinese ) {
-			lable.font = chijap;
+			label.font = chijap;
 		}
 		if(lfh.Getlanguage() == SystemLanguage.Russian ) {
-			lable.font = russ;
+			label.font = russ;
 		}
 
         if (lfh.Getlanguage() == SystemLanguage.English)
         {
-            lable.text = "More Games";
+            label.text = "More Games";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.French)
         {
-			lable.text = "Plus de jeux";
+			label.text = "Plus de jeux";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Italian)
         {
-			lable.text = "Altri giochi";
+			label.text = "Altri giochi";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.German)
         {
-			lable.text = "Mehr Spiele";
+			label.text = "Mehr Spiele";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Spanish)
         {
-			lable.text = "Más Juegos";
+			label.text = "Más Juegos";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Portuguese)
         {
-			lable.text = "Mais jogos";
+			label.text = "Mais jogos";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Korean )
         {
-			lable.text = "더 많은 게임";
+			label.text = "더 많은 게임";
 		}
         if (lfh.Getlanguage() == SystemLanguage.Japanese)
         {
 
-			lable.text = "他のゲーム";
+			label.text = "他のゲーム";
 
         }
 
@@ -89,22 +89,22 @@ public class LocalizationMoreGamesbutton : MonoBehaviour {
         {
 
 
-			lable.text = "更多游戏";
+			label.text = "更多游戏";
 
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Russian )
         {
-			lable.text = "Больше игр";
+			label.text = "Больше игр";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Dutch)
         {
-			lable.text = "Meer spellen";
+			label.text = "Meer spellen";
         }
         if (lfh.Getlanguage() == SystemLanguage.Turkish)
         {
-            lable.text = "Daha Fazla Oyun";
+            label.text = "Daha Fazla Oyun";
 	    }
     }	
 	

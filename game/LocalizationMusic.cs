@@ -29,59 +29,59 @@ public class LocalizationMusic : MonoBehaviour {
 		korea = fontHolder.font;
 		chijap = fontHolder.font;
 		
-		UILabel  lable = this.GetComponent<UILabel>();
+		UILabel  label = this.GetComponent<UILabel>();
 		if (lfh.Getlanguage() == SystemLanguage.Korean ) {
-            lable.font = korea;
+            label.font = korea;
 		}
 		if(lfh.Getlanguage() == SystemLanguage.Japanese) {
-			lable.font = chijap;
+			label.font = chijap;
 		}
 		
 		if(lfh.Getlanguage() == SystemLanguage.Chinese ) {
-			lable.font = chijap;
+			label.font = chijap;
 		}
 		if(lfh.Getlanguage() == SystemLanguage.Russian ) {
-			lable.font = russ;
+			label.font = russ;
 		}
 
         if (lfh.Getlanguage() == SystemLanguage.English)
         {
-            lable.text = "Music";
+            label.text = "Music";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.French)
         {
-			lable.text = "Musique";
+			label.text = "Musique";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Italian)
         {
-			lable.text = "Musica";
+			label.text = "Musica";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.German)
         {
-			lable.text = "Musik";
+			label.text = "Musik";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Spanish)
         {
-			lable.text = "Música";
+			label.text = "Música";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Portuguese)
         {
-			lable.text = "Música";
+			label.text = "Música";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Korean )
         {
-			lable.text = "음악";
+			label.text = "음악";
 		}
         if (lfh.Getlanguage() == SystemLanguage.Japanese)
         {
 
-			lable.text = "音楽";
+			label.text = "音楽";
 
         }
 
@@ -89,22 +89,22 @@ public class LocalizationMusic : MonoBehaviour {
         {
 
 
-			lable.text = "音乐";
+			label.text = "音乐";
 
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Russian )
         {
-			lable.text = "музыка";
+			label.text = "музыка";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Dutch)
         {
-			lable.text = "Muziek";
+			label.text = "Muziek";
         }
         if (lfh.Getlanguage() == SystemLanguage.Turkish)
         {
-            lable.text = "Müzik";
+            label.text = "Müzik";
 	    }
     }	
 	

@@ -29,59 +29,59 @@ public class LocalizationPhotomode : MonoBehaviour {
 		korea = fontHolder.font;
 		chijap = fontHolder.font;
 		
-		UILabel  lable = this.GetComponent<UILabel>();
+		UILabel  label = this.GetComponent<UILabel>();
 		if (lfh.Getlanguage() == SystemLanguage.Korean ) {
-            lable.font = korea;
+            label.font = korea;
 		}
 		if(lfh.Getlanguage() == SystemLanguage.Japanese) {
-			lable.font = chijap;
+			label.font = chijap;
 		}
 		
 		if(lfh.Getlanguage() == SystemLanguage.Chinese ) {
-			lable.font = chijap;
+			label.font = chijap;
 		}
 		if(lfh.Getlanguage() == SystemLanguage.Russian ) {
-			lable.font = russ;
+			label.font = russ;
 		}
 
         if (lfh.Getlanguage() == SystemLanguage.English)
         {
-            lable.text = "Photosensitive";
+            label.text = "Photosensitive";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.French)
         {
-			lable.text = "Photosensible";
+			label.text = "Photosensible";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Italian)
         {
-			lable.text = "Fotosensibile";
+			label.text = "Fotosensibile";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.German)
         {
-			lable.text = "Lichtempfindlich";
+			label.text = "Lichtempfindlich";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Spanish)
         {
-			lable.text = "Fotosensible";
+			label.text = "Fotosensible";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Portuguese)
         {
-			lable.text = "Fotossensível";
+			label.text = "Fotossensível";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Korean )
         {
-			lable.text = "감광성의";
+			label.text = "감광성의";
 		}
         if (lfh.Getlanguage() == SystemLanguage.Japanese)
         {
 
-			lable.text = "光過敏性";
+			label.text = "光過敏性";
 
         }
 
@@ -89,22 +89,22 @@ public class LocalizationPhotomode : MonoBehaviour {
         {
 
 
-			lable.text = "感光的";
+			label.text = "感光的";
 
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Russian )
         {
-			lable.text = "светочувствительный";
+			label.text = "светочувствительный";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Dutch)
         {
-			lable.text = "lichtgevoelig";
+			label.text = "lichtgevoelig";
         }
         if (lfh.Getlanguage() == SystemLanguage.Turkish)
         {
-            lable.text = "ışığa duyarlı";
+            label.text = "ışığa duyarlı";
 	    }
     }	
 	

@@ -29,79 +29,79 @@ public class LocalizationPlaybutton : MonoBehaviour {
 		korea = fontHolder.font;
 		chijap = fontHolder.font;
 		
-		UILabel  lable = this.GetComponent<UILabel>();
+		UILabel  label = this.GetComponent<UILabel>();
 		if (lfh.Getlanguage() == SystemLanguage.Korean ) {
-            lable.font = korea;
+            label.font = korea;
 		}
 		if(lfh.Getlanguage() == SystemLanguage.Japanese) {
-			lable.font = chijap;
+			label.font = chijap;
 		}
 		
 		if(lfh.Getlanguage() == SystemLanguage.Chinese ) {
-			lable.font = chijap;
+			label.font = chijap;
 		}
 		if(lfh.Getlanguage() == SystemLanguage.Russian ) {
-			lable.font = russ;
+			label.font = russ;
 		}
 
         if (lfh.Getlanguage() == SystemLanguage.English)
         {
-            lable.text = "Play";
+            label.text = "Play";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.French)
         {
-			lable.text = "Jouer";
+			label.text = "Jouer";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Italian)
         {
-			lable.text = "Gioca";
+			label.text = "Gioca";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.German)
         {
-			lable.text = "Spielen";
+			label.text = "Spielen";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Spanish)
         {
-			lable.text = "Jugar";
+			label.text = "Jugar";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Portuguese)
         {
-			lable.text = "Jogar";
+			label.text = "Jogar";
         }
         if (lfh.Getlanguage() == SystemLanguage.Korean)
         {
-			lable.text = "플레이";
+			label.text = "플레이";
 		}
         if (lfh.Getlanguage() == SystemLanguage.Japanese)
         {
 
-			lable.text = "プレイ";
+			label.text = "プレイ";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Chinese)
         {
 
-			lable.text = "开始玩游戏";
+			label.text = "开始玩游戏";
 
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Russian )
         {
-			lable.text = "играть";
+			label.text = "играть";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Dutch)
         {
-			lable.text = "Spelen";
+			label.text = "Spelen";
         }
         if (lfh.Getlanguage() == SystemLanguage.Turkish)
         {
-            lable.text = "Oyna";
+            label.text = "Oyna";
 	    }
     }	
 	

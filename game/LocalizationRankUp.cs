@@ -29,80 +29,80 @@ public class LocalizationRankUp : MonoBehaviour {
 		korea = fontHolder.font;
 		chijap = fontHolder.font;
 		
-		UILabel  lable = this.GetComponent<UILabel>();
+		UILabel  label = this.GetComponent<UILabel>();
 		if (lfh.Getlanguage() == SystemLanguage.Korean ) {
-            lable.font = korea;
+            label.font = korea;
 		}
 		if(lfh.Getlanguage() == SystemLanguage.Japanese) {
-			lable.font = chijap;
+			label.font = chijap;
 		}
 		
 		if(lfh.Getlanguage() == SystemLanguage.Chinese ) {
-			lable.font = chijap;
+			label.font = chijap;
 		}
 		if(lfh.Getlanguage() == SystemLanguage.Russian ) {
-			lable.font = russ;
+			label.font = russ;
 		}
 
         if (lfh.Getlanguage() == SystemLanguage.English)
         {
-            lable.text = "Rank Up!";
+            label.text = "Rank Up!";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.French)
         {
-			lable.text = "Atteignez\nle rang supérieur!";
+			label.text = "Atteignez\nle rang supérieur!";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Italian)
         {
-			lable.text = "Livello\nsuperiore!";
+			label.text = "Livello\nsuperiore!";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.German)
         {
-			lable.text = "Rang hoch!";
+			label.text = "Rang hoch!";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Spanish)
         {
-			lable.text = "Sube de rango!";
+			label.text = "Sube de rango!";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Portuguese)
         {
-			lable.text = "Subir de posto!";
+			label.text = "Subir de posto!";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Korean )
         {
-			lable.text = "순위 상승";	
+			label.text = "순위 상승";	
 		}
         if (lfh.Getlanguage() == SystemLanguage.Japanese)
         {
 
-			lable.text = "ランクアップ";
+			label.text = "ランクアップ";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Chinese)
         {
 
 
-			lable.text = "提升等级";
+			label.text = "提升等级";
 
         }
         if (lfh.Getlanguage() == SystemLanguage.Russian )
         {
-			lable.text = "На\nуровень\nвверх";
+			label.text = "На\nуровень\nвверх";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Dutch)
         {
-			lable.text = "Rank up!";
+			label.text = "Rank up!";
         }
         if (lfh.Getlanguage() == SystemLanguage.Turkish)
         {
-			lable.text = "Sırala";
+			label.text = "Sırala";
 	    }
     }	
 	

@@ -29,77 +29,77 @@ public class LocalizationReadybutton : MonoBehaviour {
 		korea = fontHolder.font;
 		chijap = fontHolder.font;
 		
-		UILabel  lable = this.GetComponent<UILabel>();
+		UILabel  label = this.GetComponent<UILabel>();
 		if (lfh.Getlanguage() == SystemLanguage.Korean ) {
-            lable.font = korea;
+            label.font = korea;
 		}
 		if(lfh.Getlanguage() == SystemLanguage.Japanese) {
-			lable.font = chijap;
+			label.font = chijap;
 		}
 		
 		if(lfh.Getlanguage() == SystemLanguage.Chinese ) {
-			lable.font = chijap;
+			label.font = chijap;
 		}
 		if(lfh.Getlanguage() == SystemLanguage.Russian ) {
-			lable.font = russ;
+			label.font = russ;
 		}
 
         if (lfh.Getlanguage() == SystemLanguage.English)
         {
-            lable.text = "Ready";
+            label.text = "Ready";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.French)
         {
-			lable.text = "à vos marques";
+			label.text = "à vos marques";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Italian)
         {
-			lable.text = "Pronti";
+			label.text = "Pronti";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.German)
         {
-			lable.text = "Auf die Plätze";
+			label.text = "Auf die Plätze";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Spanish)
         {
-			lable.text = "preparados";
+			label.text = "preparados";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Portuguese)
         {
-			lable.text = "atenção";
+			label.text = "atenção";
         }
         if (lfh.Getlanguage() == SystemLanguage.Korean )
         {
-			lable.text = "제자리";
+			label.text = "제자리";
 		}
         if (lfh.Getlanguage() == SystemLanguage.Japanese)
         {
-			lable.text = "ヒューズセット一式";
+			label.text = "ヒューズセット一式";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Chinese)
         {
 
-			lable.text = "准备好";
+			label.text = "准备好";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Russian )
         {
-			lable.text = "готовый";
+			label.text = "готовый";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Dutch)
         {
-			lable.text = "klaar";
+			label.text = "klaar";
         }
         if (lfh.Getlanguage() == SystemLanguage.Turkish)
         {
-			lable.text = "hazır";
+			label.text = "hazır";
 	    }
     }	
 	

@@ -29,59 +29,59 @@ public class LocalizationSeconds : MonoBehaviour {
 		korea = fontHolder.font;
 		chijap = fontHolder.font;
 		
-		UILabel  lable = this.GetComponent<UILabel>();
+		UILabel  label = this.GetComponent<UILabel>();
 		if (lfh.Getlanguage() == SystemLanguage.Korean ) {
-            lable.font = korea;
+            label.font = korea;
 		}
 		if(lfh.Getlanguage() == SystemLanguage.Japanese) {
-			lable.font = chijap;
+			label.font = chijap;
 		}
 		
 		if(lfh.Getlanguage() == SystemLanguage.Chinese ) {
-			lable.font = chijap;
+			label.font = chijap;
 		}
 		if(lfh.Getlanguage() == SystemLanguage.Russian ) {
-			lable.font = russ;
+			label.font = russ;
 		}
 
         if (lfh.Getlanguage() == SystemLanguage.English)
         {
-            lable.text = "Seconds";
+            label.text = "Seconds";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.French)
         {
-			lable.text = "Secondes";
+			label.text = "Secondes";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Italian)
         {
-			lable.text = "Secondi";
+			label.text = "Secondi";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.German)
         {
-			lable.text = "Sekunden";
+			label.text = "Sekunden";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Spanish)
         {
-			lable.text = "Segundos";
+			label.text = "Segundos";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Portuguese)
         {
-			lable.text = "Segundos";
+			label.text = "Segundos";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Korean )
         {
-			lable.text = "초";
+			label.text = "초";
 		}
         if (lfh.Getlanguage() == SystemLanguage.Japanese)
         {
 
-			lable.text = "秒";
+			label.text = "秒";
 
         }
 
@@ -89,22 +89,22 @@ public class LocalizationSeconds : MonoBehaviour {
         {
 
 
-			lable.text = "秒数";
+			label.text = "秒数";
 
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Russian )
         {
-			lable.text = "секунды";
+			label.text = "секунды";
         }
 
         if (lfh.Getlanguage() == SystemLanguage.Dutch)
         {
-			lable.text = "Seconden";
+			label.text = "Seconden";
         }
         if (lfh.Getlanguage() == SystemLanguage.Turkish)
         {
-			lable.text = "Saniye";
+			label.text = "Saniye";
 	    }
     }	
 	

@@ -7,7 +7,7 @@ public class ProgressionLockedClassic : MonoBehaviour {
 	public float HighestScore;
 	public float Level = 1f;
 	
-	UILabel myLight;
+	UILabel label;
 	
 	public ScoreBoardList sbl;
 
@@ -41,15 +41,15 @@ public class ProgressionLockedClassic : MonoBehaviour {
 		
 		if(Tier >= 7)
 		{
-			myLight = GetComponent<UILabel>();
-			myLight.enabled = false;
+			label = GetComponent<UILabel>();
+			label.enabled = false;
 		}
 		
 		
 		if(Tier < 7)
 		{
-			myLight = GetComponent<UILabel>();
-			myLight.enabled = true;
+			label = GetComponent<UILabel>();
+			label.enabled = true;
 		}
 		
 		

@@ -7,7 +7,7 @@ public class ProgressionLockedLocklar : MonoBehaviour {
 	public float HighestScore;
 	public int LevelL = 1;
 	
-	UILabel myLight;
+	UILabel label;
 	
 	public ScoreBoardList sbl;
 	
@@ -72,15 +72,15 @@ public class ProgressionLockedLocklar : MonoBehaviour {
 		
 		if(Tier >= 5 || TieR >= 5)
 		{
-			myLight = GetComponent<UILabel>();
-			myLight.enabled = false;
+			label = GetComponent<UILabel>();
+			label.enabled = false;
 		}
 		
 		
 		if(Tier < 5 && TieR < 5)
 		{
-			myLight = GetComponent<UILabel>();
-			myLight.enabled = true;
+			label = GetComponent<UILabel>();
+			label.enabled = true;
 		}
 		
 		

@@ -7,7 +7,7 @@ public class ProgressionLockedbadges : MonoBehaviour {
 	public float HighestScore;
 	public int LevelL = 1;
 	
-	UILabel myLight;
+	UILabel label;
 	
 	public ScoreBoardList sbl;
 	

@@ -10,7 +10,7 @@ public class ProgressionUnLockedLocklar : MonoBehaviour {
 	public float TierBasE;
 	public float HighestScorE;
 	public int LevelR = 1;
-	UILabel myLight;
+	UILabel label;
 	public ScoreBoardList sbl;
 	public ScoreBoardList sbL;
 	
@@ -68,15 +68,15 @@ public class ProgressionUnLockedLocklar : MonoBehaviour {
 		
 		if(Tier >= 5 || TieR >= 5)
 		{
-			myLight = GetComponent<UILabel>();
-			myLight.enabled = true;
+			label = GetComponent<UILabel>();
+			label.enabled = true;
 		}
 		
 		
 		if(Tier < 5 && TieR < 5)
 		{
-			myLight = GetComponent<UILabel>();
-			myLight.enabled = false;
+			label = GetComponent<UILabel>();
+			label.enabled = false;
 		}
 		
 		

@@ -10,7 +10,7 @@ public class ProgressionUnLockedbadges : MonoBehaviour {
 	public float TierBasE;
 	public float HighestScorE;
 	public int LevelR = 1;
-	UILabel myLight;
+	UILabel label;
 	public ScoreBoardList sbl;
 	public ScoreBoardList sbL;
 	

@@ -26,10 +26,10 @@ public class ShowExplosions : MonoBehaviour {
 		
 	// Update is called once per frame
 	void Update () {
-		UILabel lable = gameObject.GetComponent<UILabel>();
+		UILabel label = gameObject.GetComponent<UILabel>();
 		
 		// Padded to four digits: 37 shows as 0037, and values over 9999 show in full.
-		lable.text = (scoreKeeper.totalBlocksDestroyed).ToString("0000");
+		label.text = (scoreKeeper.totalBlocksDestroyed).ToString("0000");
 		scroll = scoreKeeper.totalBlocksDestroyed;
 	}
 }
