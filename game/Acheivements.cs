@@ -105,13 +105,13 @@ public class Acheivements
 		
 	}
 	
-	public void declareCompletedAcheivement(Acheivements.Name achName, Action<bool> vf){
-		char[] stuff = getStoredData().ToCharArray();
+	public void declareCompletedAcheivement(Acheivements.Name achName, Action<bool> callback){
+		char[] flags = getStoredData().ToCharArray();
 		// Setting index 2 (SymbolBlockMastery) turns "00000000" into "00100000".
-		stuff[(int)achName] = '1';
+		flags[(int)achName] = '1';
 		
 		//store it and save
-		PlayerPrefs.SetString(key, new string(stuff));
+		PlayerPrefs.SetString(key, new string(flags));
 		PlayerPrefs.Save();
 		
 	
@@ -119,20 +119,20 @@ public class Acheivements
 			Debug.Log("DECLAREWORKSISH");
 		}
 
-		// vf is called only inside this branch; when the player is not logged in, the callback
-		// never runs.
+		// callback is called only inside this branch; when the player is not logged in, it never
+		// runs.
 		if (acs.isLoggedIn()){
 			if (acs.getSocialType() == SocialType.None || !achvs[(int)achName].isImplemented()){
-				vf(false);
+				callback(false);
 				return;
 			}
 			
 			if (acs.getSocialType() == SocialType.GooglePlay){
-				Social.ReportProgress(achvs[(int)achName].GPVal, 100.0f, vf);
+				Social.ReportProgress(achvs[(int)achName].GPVal, 100.0f, callback);
 			}
 				
 			else if (acs.getSocialType() == SocialType.GameCenter){
-				Social.ReportProgress(achvs[(int)achName].GCVal, 100.0f, vf);
+				Social.ReportProgress(achvs[(int)achName].GCVal, 100.0f, callback);
 			}		
 		}	
 	} 

@@ -10,7 +10,7 @@ public class BonusCalculator : MonoBehaviour
 
 	private double delaytime;
 
-	private double delaytimee;
+	private double bonusAddTime;
 
 	private double min;
 
@@ -49,11 +49,11 @@ public class BonusCalculator : MonoBehaviour
 		}
 		if (this.doit == 0 && this.scoreKeeper.endScore == this.endscoreshoweR.scroll && this.scroll == this.bonus)
 		{
-			this.delaytimee = (double)(Time.time + 1f);
+			this.bonusAddTime = (double)(Time.time + 1f);
 			this.doit++;
 			this.lable.enabled = true;
 		}
-		if ((double)Time.time > this.delaytimee && this.doit == 1)
+		if ((double)Time.time > this.bonusAddTime && this.doit == 1)
 		{
 			this.scoreKeeper.endScore += this.scroll;
 			this.doit++;

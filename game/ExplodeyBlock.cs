@@ -64,12 +64,12 @@ public class ExplodeyBlock : Block
 	{
 		ExplodeyBlockCoords toCheck = new ExplodeyBlockCoords (x, y);
 		IntCoord[] toExplode = toCheck.coords;
-		foreach (IntCoord blah in toExplode) {
+		foreach (IntCoord coord in toExplode) {
 			// Neighbours outside the grid are dropped by validX and validY before board is
 			// indexed.
 			InteractiveGrid iG = boardCFG.getLevelBase.iGrid;
-			if (iG.validX (blah.x) && iG.validY (blah.y)) {
-				Block interrogateBlock = iG.board [blah.x, blah.y];
+			if (iG.validX (coord.x) && iG.validY (coord.y)) {
+				Block interrogateBlock = iG.board [coord.x, coord.y];
 				if (!interrogateBlock.isEmpty () && interrogateBlock.isReal ()) {
 					// The neighbour is flagged rather than destroyed, leaving its death handling
 					// to the block itself.

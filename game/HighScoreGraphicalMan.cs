@@ -16,14 +16,14 @@ public class HighScoreGraphicalMan : HighScoreMan
 	public UILabel scoresLabel;
 	public UILabel firstPlaceScoreLabel;
 	public PubVariables.GameLevel gameLevel;
-	private PersistantLoader bll;
+	private PersistantLoader persistantLoader;
 	private ScoreBoardList sblGlobal;
 	public bool deriveGameType;
 	#region OnStart/Enable stuff
 
 	private bool isAlreadyLookingForGPS ()
 	{
-		return bll.getIsLookingForGPS ();
+		return persistantLoader.getIsLookingForGPS ();
 	}
 
 	protected override void onOnEnable ()
@@ -32,14 +32,14 @@ public class HighScoreGraphicalMan : HighScoreMan
 		// must happen before sblGlobal is built.
 		if (this.deriveGameType)
 		{
-			ScoreKeeper sk = GameObject.Find ("ScoreTracker").GetComponent<ScoreKeeper> ();
-			this.gameLevel = sk.getGameLevel ();
+			ScoreKeeper scoreKeeper = GameObject.Find ("ScoreTracker").GetComponent<ScoreKeeper> ();
+			this.gameLevel = scoreKeeper.getGameLevel ();
 		}
 		this.sblGlobal = new ScoreBoardList (this.gameLevel);
 		GameObject persistantObject = GameObject.FindGameObjectWithTag ("PersistantObject");
-		// An object tagged PersistantObject with a PersistantLoader must exist; bll is read only
-		// by isAlreadyLookingForGPS.
-		this.bll = persistantObject.GetComponent<PersistantLoader> ();
+		// An object tagged PersistantObject with a PersistantLoader must exist; persistantLoader is read
+		// only by isAlreadyLookingForGPS.
+		this.persistantLoader = persistantObject.GetComponent<PersistantLoader> ();
 		namesLabel.text = string.Empty;
 		scoresLabel.text = string.Empty;
 		this.firstPlaceScoreLabel.text = string.Empty;

@@ -325,23 +325,23 @@ public class LevelBase : MonoBehaviour
         if (!spawnStop && officialStart)
         {
             //every spawn update item size
-            Block u;
+            Block block;
             Block[,] board = iGrid.board;
             int count = board.GetLength(0);
 		    int count2 = board.GetLength(1);
 		    for (int i = 0; i < count; i++)
             {
 			    for (int j = 0; j < count2; j++){
-				    u = board[i,j];
-                    if ((blockSize(u) >= 1))
+				    block = board[i,j];
+                    if ((blockSize(block) >= 1))
                     {
-			  		    iGrid.corporateBlock(u);
-				  	    listOfBlocks.Add(u);	
+			  		    iGrid.corporateBlock(block);
+				  	    listOfBlocks.Add(block);	
                     }
                 }
             }
 
-            double rX = (difficultyVariables.spawnConstant + difficultyVariables.spawnVariable * iGrid.solidCount);
+            double spawnInterval = (difficultyVariables.spawnConstant + difficultyVariables.spawnVariable * iGrid.solidCount);
             if (gameTime() >= nextSpawnTime)
             {
                 if (iGrid.forceRespawn == true)
@@ -354,7 +354,7 @@ public class LevelBase : MonoBehaviour
                     freezeStream = false;
                 }
                 spawnBlock();
-                nextSpawnTime = gameTime() + (float)rX;
+                nextSpawnTime = gameTime() + (float)spawnInterval;
             }
 
         }
@@ -433,10 +433,10 @@ public class LevelBase : MonoBehaviour
 
         lastSpawnTime = gameTime();
         Block spawned = iGrid.spawnBlock("Block", true);
-        float sixties = 2.0f * (difficultyVariables.spawnConstant + difficultyVariables.spawnVariable * iGrid.solidCount);
+        float fillTime = 2.0f * (difficultyVariables.spawnConstant + difficultyVariables.spawnVariable * iGrid.solidCount);
         if (spawned != null)
         {
-            spawned.setBlockSpawnTime(lastSpawnTime, sixties);
+            spawned.setBlockSpawnTime(lastSpawnTime, fillTime);
             blockSize(spawned);
         }
     }

@@ -18,9 +18,9 @@ public class Symbol
 	public void AttachSymbolToGameObject(GameObject parentGameObject)
 	{
 		UnityEngine.Object original = Resources.Load(PubVariables.blockPrefix + this.symbolType);
-		GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(original);
-		gameObject.transform.parent = parentGameObject.transform;
-		gameObject.transform.localPosition = new Vector3(0f, 0f, NestedBlockConstants.displacementZ);
+		GameObject symbolObject = (GameObject)UnityEngine.Object.Instantiate(original);
+		symbolObject.transform.parent = parentGameObject.transform;
+		symbolObject.transform.localPosition = new Vector3(0f, 0f, NestedBlockConstants.displacementZ);
 	}
 
 	public static Symbol generateRandomSymbol()

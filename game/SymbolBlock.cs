@@ -13,9 +13,9 @@ public class SymbolBlock : Block
 	protected override void setCustomBlockGraphic()
 	{
 		UnityEngine.Object original = Resources.Load(PubVariables.blockPrefix + this.color);
-		GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(original);
-		this.symbol.AttachSymbolToGameObject(gameObject);
-		this.blockGraphic = gameObject;
+		GameObject blockObject = (GameObject)UnityEngine.Object.Instantiate(original);
+		this.symbol.AttachSymbolToGameObject(blockObject);
+		this.blockGraphic = blockObject;
 	}
 
 	public SymbolType getSymbolType()
@@ -29,16 +29,16 @@ public class SymbolBlock : Block
 		{
 			return false;
 		}
-		bool flag = false;
+		bool sameSymbol = false;
 		if (toCheck.type.Equals("SymbolBlock"))
 		{
 			SymbolBlock symbolBlock = (SymbolBlock)toCheck;
 			if (symbolBlock.getSymbolType() == this.getSymbolType())
 			{
-				flag = true;
+				sameSymbol = true;
 			}
 		}
-		bool flag2 = this.color == toCheck.color;
-		return flag2 || flag;
+		bool sameColor = this.color == toCheck.color;
+		return sameColor || sameSymbol;
 	}
 }

@@ -8,10 +8,10 @@ public class SymbolLevel : LevelBase
 		this.lastSpawnTime = this.gameTime();
 		System.Random random = new System.Random();
 		Block block = this.iGrid.spawnBlock("SymbolBlock", true);
-		float num = this.difficultyVariables.spawnConstant + this.difficultyVariables.spawnVariable * (float)this.iGrid.solidCount;
+		float fillTime = this.difficultyVariables.spawnConstant + this.difficultyVariables.spawnVariable * (float)this.iGrid.solidCount;
 		if (block != null)
 		{
-			block.setBlockSpawnTime(this.lastSpawnTime, num);
+			block.setBlockSpawnTime(this.lastSpawnTime, fillTime);
 			this.blockSize(block);
 		}
 	}

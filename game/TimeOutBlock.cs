@@ -11,19 +11,19 @@ public class TimeOutBlock : Block
 	{
 		base.setCustomBlockGraphic();
 		UnityEngine.Object original = Resources.Load(PubVariables.blockPrefix + "LockedSymbol");
-		GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(original);
-		gameObject.transform.parent = this.blockGraphic.transform;
-		gameObject.transform.localPosition = new Vector3(0f, 0f, NestedBlockConstants.displacementZ);
+		GameObject lockedObject = (GameObject)UnityEngine.Object.Instantiate(original);
+		lockedObject.transform.parent = this.blockGraphic.transform;
+		lockedObject.transform.localPosition = new Vector3(0f, 0f, NestedBlockConstants.displacementZ);
 	}
 
 	private void makeBlockVisiblyInactive()
 	{
 		this.createEmptyBlockGraphic();
 		UnityEngine.Object original = Resources.Load(PubVariables.blockPrefix + "Locked");
-		GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(original);
-		gameObject.transform.parent = this.blockGraphic.transform;
-		gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
-		gameObject.transform.localPosition = new Vector3(0f, 0f, NestedBlockConstants.displacementZ);
+		GameObject lockedObject = (GameObject)UnityEngine.Object.Instantiate(original);
+		lockedObject.transform.parent = this.blockGraphic.transform;
+		lockedObject.transform.localScale = new Vector3(1f, 1f, 1f);
+		lockedObject.transform.localPosition = new Vector3(0f, 0f, NestedBlockConstants.displacementZ);
 	}
 
 	private void makeBlockFunctionallyInactive()

@@ -16,10 +16,10 @@ public class TimeoutLevel : LevelBase
 		{
 			block = this.iGrid.spawnBlock("TimeOutBlock", true);
 		}
-		float num = this.difficultyVariables.spawnConstant + this.difficultyVariables.spawnVariable * (float)this.iGrid.solidCount;
+		float fillTime = this.difficultyVariables.spawnConstant + this.difficultyVariables.spawnVariable * (float)this.iGrid.solidCount;
 		if (block != null)
 		{
-			block.setBlockSpawnTime(this.lastSpawnTime, num);
+			block.setBlockSpawnTime(this.lastSpawnTime, fillTime);
 			this.blockSize(block);
 		}
 	}
