@@ -41,19 +41,19 @@ public class BonusCalculator2 : MonoBehaviour
 
 	private void Update()
 	{
-		if (this.scroll < this.bonus && (double)Time.time > this.delaytime && this.scoreKeeper.totalBlocksDestroyed == this.showexplosionS.scroll)
+		if (this.scroll < this.bonus && Time.time > this.delaytime && this.scoreKeeper.totalBlocksDestroyed == this.showexplosionS.scroll)
 		{
 			this.scroll++;
-			this.delaytime = (double)Time.time + this.multi;
-			this.multi /= (double)this.scroll;
+			this.delaytime = Time.time + this.multi;
+			this.multi /= this.scroll;
 		}
 		if (this.doit == 0 && this.scoreKeeper.endScore == this.endscoreshoweR.scroll && this.scroll == this.bonus)
 		{
-			this.bonusAddTime = (double)(Time.time + 1f);
+			this.bonusAddTime = Time.time + 1f;
 			this.doit++;
 			this.lable.enabled = true;
 		}
-		if ((double)Time.time > this.bonusAddTime && this.doit == 1)
+		if (Time.time > this.bonusAddTime && this.doit == 1)
 		{
 			this.scoreKeeper.endScore += this.scroll;
 			this.doit++;

@@ -14,7 +14,7 @@ public class DeviceAdjuster : MonoBehaviour
 	{
 		screenwidth = Screen.width;
 		screenheight = Screen.height;
-		screenRatio = (float)screenwidth / (float)screenheight;
+		screenRatio = screenwidth / screenheight;
 		if ((screenRatio >= 0.4f) && (screenRatio <= 0.7f)) {
 			camera.orthographicSize = 4.1f;
 		}

@@ -9,10 +9,8 @@ public class EnableBasedOnProgression : MonoBehaviour
 	private void Start()
 	{
 		bool active = false;
-		PubVariables.GameLevel[] array = this.gameLevelToComplete;
-		for (int i = 0; i < array.Length; i++)
+		foreach (PubVariables.GameLevel gameLevel in this.gameLevelToComplete)
 		{
-			PubVariables.GameLevel gameLevel = array[i];
 			if (ProgressionTracker.isGameLevelCompleted(gameLevel))
 			{
 				active = true;

@@ -47,8 +47,7 @@ public class Grid {
 	public virtual Block setBlock(int x, int y, string color, string type = "Block", bool phantom = false, BlockTraits blockTraits = null)
 	{
 		board[x, y].removeWithoutCreatingAnEmptyBlock();
-		Block t = Block.create(boardCFG, x, y, color, type, phantom, blockTraits);
-		return t;
+		return Block.create(boardCFG, x, y, color, type, phantom, blockTraits);
 	}
 	public Block spawnBlock(string type = "Block", bool phantom = false)
 	{

@@ -371,8 +371,8 @@ public class LevelBase : MonoBehaviour
 
                 nextDifficultyIncrease = tierTime * stage + gameTime();
 
-                difficultyVariables.spawnConstant = PubVariables.clip((float)(difficultyVariables.spawnConstant - difficultyVariables.dSpawnConstant));
-                difficultyVariables.spawnVariable = PubVariables.clip((float)(difficultyVariables.spawnVariable - difficultyVariables.dSpawnVariable));
+                difficultyVariables.spawnConstant = PubVariables.clip(difficultyVariables.spawnConstant - difficultyVariables.dSpawnConstant);
+                difficultyVariables.spawnVariable = PubVariables.clip(difficultyVariables.spawnVariable - difficultyVariables.dSpawnVariable);
                 if (difficultyVariables.spawnVariable < 0f)
                 {
                     difficultyVariables.spawnVariable = 0f;

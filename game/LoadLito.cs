@@ -37,7 +37,7 @@ public class LoadLito: MonoBehaviour
 
         if ((Tier >= 5) || (TieR >= 5))
         {
-            GameObject splosion = (GameObject)Instantiate(Resources.Load("explosion To Lito")) as GameObject;
+            Instantiate(Resources.Load("explosion To Lito"));
             Destroy(gameObject);
         }
     }

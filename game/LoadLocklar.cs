@@ -30,7 +30,7 @@ public class LoadLocklar: MonoBehaviour
 
             CacheManager.deleteScoreCache(PubVariables.GameLevel.LevelTimeoutBlock);
 
-            GameObject splosion = (GameObject)Instantiate(Resources.Load("explosion To Locklar")) as GameObject;
+            Instantiate(Resources.Load("explosion To Locklar"));
             Destroy(gameObject);
         }
     }

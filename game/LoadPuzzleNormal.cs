@@ -25,7 +25,7 @@ public class LoadPuzzleNormal: MonoBehaviour
             {
                 CacheManager.deleteScoreCache(PubVariables.GameLevel.Puzzle);
 
-                GameObject splosion = (GameObject)Instantiate(Resources.Load("explosion To Puzzle")) as GameObject;
+                Instantiate(Resources.Load("explosion To Puzzle"));
                 Destroy(gameObject);
             }
     }

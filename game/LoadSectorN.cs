@@ -40,7 +40,7 @@ public class LoadSectorN: MonoBehaviour
        
             CacheManager.deleteScoreCache(PubVariables.GameLevel.LevelNestedBlock);
 
-            GameObject splosion = (GameObject)Instantiate(Resources.Load("explosion To SectorN")) as GameObject;
+            Instantiate(Resources.Load("explosion To SectorN"));
             Destroy(gameObject);
         }
     }

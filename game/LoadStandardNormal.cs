@@ -16,7 +16,7 @@ public class LoadStandardNormal: MonoBehaviour
 
                 CacheManager.deleteScoreCache(PubVariables.GameLevel.Classic);
 
-                GameObject splosion = (GameObject)Instantiate(Resources.Load("explosion To Normal")) as GameObject;
+                Instantiate(Resources.Load("explosion To Normal"));
                 Destroy(gameObject);
     }
 }

@@ -40,7 +40,7 @@ public class LoadSymblaria: MonoBehaviour
 
             CacheManager.deleteScoreCache(PubVariables.GameLevel.LevelSymbolBlock);
 
-            GameObject splosion = (GameObject)Instantiate(Resources.Load("explosion To Symblaria")) as GameObject;
+            Instantiate(Resources.Load("explosion To Symblaria"));
             Destroy(gameObject);
         }
     }

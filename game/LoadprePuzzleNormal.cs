@@ -13,7 +13,7 @@ public class LoadprePuzzleNormal : MonoBehaviour {
     {
 
       
-                GameObject splosion = (GameObject)Instantiate(Resources.Load("explosion To Puzzle")) as GameObject;
+                Instantiate(Resources.Load("explosion To Puzzle"));
                 Destroy(gameObject);
             
         }

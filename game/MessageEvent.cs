@@ -2,14 +2,12 @@
  * Event arguments carrying a text message and the game level it concerns; the level is optional
  * and is GameLevel.None when the caller leaves it out.
  */
-using System.Runtime.InteropServices;
-
 public class MessageEvent : System.EventArgs
 {
 	public string message;
 	public PubVariables.GameLevel gameLevel;
 
-	public MessageEvent (string message, [Optional ()] [DefaultParameterValue (PubVariables.GameLevel.None)] PubVariables.GameLevel gameLevel)
+	public MessageEvent (string message, PubVariables.GameLevel gameLevel = PubVariables.GameLevel.None)
 	{
 		this.message = message;
 		this.gameLevel = gameLevel;

@@ -71,7 +71,7 @@ public class MouseTouchCalculator : MonoBehaviour
 
 	public Vector2 getDragDelta()
 	{
-		return (!this.isDragging || !(this.startingDragPosition != Vector2.zero)) ? Vector2.zero : (Vector2)(Camera.main.ScreenToWorldPoint(this.getCurrentPosition()) - Camera.main.ScreenToWorldPoint(this.startingDragPosition));
+		return (!this.isDragging || this.startingDragPosition == Vector2.zero) ? Vector2.zero : (Vector2)(Camera.main.ScreenToWorldPoint(this.getCurrentPosition()) - Camera.main.ScreenToWorldPoint(this.startingDragPosition));
 	}
 
 	public bool isClickingObject(GameObject gameObj)

@@ -35,15 +35,15 @@ public class NestedBlock : Block {
         Destroy(gameObject);
         // Destroy takes effect only at the end of the frame, so x, y and boardCFG still hold this
         // cell for the replacement block.
-        Block block = Block.create(boardCFG, x, y, innerBlockColor, "Block", false, null);
+        Block.create(boardCFG, x, y, innerBlockColor, "Block", false, null);
 	}
 
 	protected override void setCustomBlockGraphic()
 	{
-		UnityEngine.Object outerColor = Resources.Load(PubVariables.blockPrefix + "Outer " + color);;
+		UnityEngine.Object outerColor = Resources.Load(PubVariables.blockPrefix + "Outer " + color);
 		// For example, an inner colour of "Blue" loads "block Inner Blue"; innerBlockColor must
 		// already be set by specialBlockInitialization before this runs.
-		UnityEngine.Object innerColor = Resources.Load(PubVariables.blockPrefix + "Inner " + innerBlockColor);;
+		UnityEngine.Object innerColor = Resources.Load(PubVariables.blockPrefix + "Inner " + innerBlockColor);
 
 		GameObject outerBlock = (GameObject)Instantiate(outerColor);
 		GameObject innerBlock = (GameObject)Instantiate(innerColor);

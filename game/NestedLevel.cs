@@ -19,7 +19,7 @@ public class NestedLevel : LevelBase
 		{
 			block = this.iGrid.spawnBlock ("NestedBlock", true);
 		}
-		float fillTime = this.difficultyVariables.spawnConstant + this.difficultyVariables.spawnVariable * (float)this.iGrid.solidCount;
+		float fillTime = this.difficultyVariables.spawnConstant + this.difficultyVariables.spawnVariable * this.iGrid.solidCount;
 		if (block != null)
 		{
 			block.setBlockSpawnTime (this.lastSpawnTime, fillTime);

@@ -57,15 +57,13 @@ public static class PubVariables {
 	
 	public static float BlockWidthDefault{
 		get{
-			float blockWidthDefault  = 1;
-			return blockWidthDefault;
+			return 1;
 		}
 	}
 	
 	public static float BlockHeightDefault{
 		get{
-			float blockHeightDefault = 1;
-			return blockHeightDefault;
+			return 1;
 		}
 	}
 	
@@ -73,8 +71,7 @@ public static class PubVariables {
 		get{
 			// With the 1 by 1 defaults this is (-0.5, -0.5), the bottom-left corner of a block
 			// centred on the origin.
-			Vector2 xyOfBottomLeftDefault = new Vector2(-BlockWidthDefault / 2, -BlockHeightDefault / 2);
-			return xyOfBottomLeftDefault;
+			return new Vector2(-BlockWidthDefault / 2, -BlockHeightDefault / 2);
 		}
 	}
 

@@ -58,11 +58,9 @@ public class SubmitScoreButton : HighScoreMan
 	{
 		this.persistantLoader.beginDownloadingScore(HSDefs.lastKnownLocation, this.scoreKeeper.getGameLevel());
 		this.textBox.enabled = false;
-		UIButtonPlayAnimation[] array = this.uiButtonPlayAnimations;
-		for (int i = 0; i < array.Length; i++)
+		foreach (UIButtonPlayAnimation playAnimation in this.uiButtonPlayAnimations)
 		{
-			UIButtonPlayAnimation uIButtonPlayAnimation = array[i];
-			uIButtonPlayAnimation.Play(true);
+			playAnimation.Play(true);
 		}
 		this.textBox.text = "Successful!";
 	}

@@ -6,9 +6,8 @@ public class SymbolLevel : LevelBase
 	protected override void spawnBlock()
 	{
 		this.lastSpawnTime = this.gameTime();
-		System.Random random = new System.Random();
 		Block block = this.iGrid.spawnBlock("SymbolBlock", true);
-		float fillTime = this.difficultyVariables.spawnConstant + this.difficultyVariables.spawnVariable * (float)this.iGrid.solidCount;
+		float fillTime = this.difficultyVariables.spawnConstant + this.difficultyVariables.spawnVariable * this.iGrid.solidCount;
 		if (block != null)
 		{
 			block.setBlockSpawnTime(this.lastSpawnTime, fillTime);

@@ -8,7 +8,7 @@ public class TimeoutLevel : LevelBase
 		this.lastSpawnTime = this.gameTime();
 		System.Random random = new System.Random();
 		Block block;
-		if (random.NextDouble() > 0.10000000149011612)
+		if (random.NextDouble() > 0.1f)
 		{
 			block = this.iGrid.spawnBlock("Block", true);
 		}
@@ -16,7 +16,7 @@ public class TimeoutLevel : LevelBase
 		{
 			block = this.iGrid.spawnBlock("TimeOutBlock", true);
 		}
-		float fillTime = this.difficultyVariables.spawnConstant + this.difficultyVariables.spawnVariable * (float)this.iGrid.solidCount;
+		float fillTime = this.difficultyVariables.spawnConstant + this.difficultyVariables.spawnVariable * this.iGrid.solidCount;
 		if (block != null)
 		{
 			block.setBlockSpawnTime(this.lastSpawnTime, fillTime);

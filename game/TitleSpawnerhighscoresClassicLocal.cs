@@ -42,53 +42,53 @@ public class TitleSpawnerhighscoresClassicLocal : MonoBehaviour
 				
 				if(Tier<2){
 				
-						GameObject splosion = (GameObject)Instantiate(Resources.Load("Rising star Highscore "), transform.position, transform.rotation) as GameObject;
+						GameObject splosion = (GameObject)Instantiate(Resources.Load("Rising star Highscore "), transform.position, transform.rotation);
 					  	splosion.transform.parent = transform;
 					  }
 				
 				if(Tier>=2 && Tier <3){
 				
-						GameObject splosion = (GameObject)Instantiate(Resources.Load("Prismatic Lanturn Highscore"), transform.position, transform.rotation) as GameObject;
+						GameObject splosion = (GameObject)Instantiate(Resources.Load("Prismatic Lanturn Highscore"), transform.position, transform.rotation);
 					  	splosion.transform.parent = transform;
 					  }
 				if(Tier>=3 && Tier <4){
 				
-						GameObject splosion = (GameObject)Instantiate(Resources.Load("chromatic champion Highscore"), transform.position, transform.rotation) as GameObject;
+						GameObject splosion = (GameObject)Instantiate(Resources.Load("chromatic champion Highscore"), transform.position, transform.rotation);
 					  	splosion.transform.parent = transform;
 					  }
 				if(Tier>=4 && Tier <5){
 				
-						GameObject splosion = (GameObject)Instantiate(Resources.Load("Radient Beacon Highscore"), transform.position, transform.rotation) as GameObject;
+						GameObject splosion = (GameObject)Instantiate(Resources.Load("Radient Beacon Highscore"), transform.position, transform.rotation);
 					  	splosion.transform.parent = transform;
 					  }
 				if(Tier>=5 && Tier <6){
 				
-						GameObject splosion = (GameObject)Instantiate(Resources.Load("Incadesent Beacon Highscore"), transform.position, transform.rotation) as GameObject;
+						GameObject splosion = (GameObject)Instantiate(Resources.Load("Incadesent Beacon Highscore"), transform.position, transform.rotation);
 					  	splosion.transform.parent = transform;
 					  }
 				if(Tier>=6 && Tier <7){
 				
-						GameObject splosion = (GameObject)Instantiate(Resources.Load("untitled 2 Highscore"), transform.position, transform.rotation) as GameObject;
+						GameObject splosion = (GameObject)Instantiate(Resources.Load("untitled 2 Highscore"), transform.position, transform.rotation);
 					  	splosion.transform.parent = transform;
 					  }
 				if(Tier>=7 && Tier <8){
 				
-						GameObject splosion = (GameObject)Instantiate(Resources.Load("untitled 3 Highscore"), transform.position, transform.rotation) as GameObject;
+						GameObject splosion = (GameObject)Instantiate(Resources.Load("untitled 3 Highscore"), transform.position, transform.rotation);
 					  	splosion.transform.parent = transform;
 					  }
 				if(Tier>=8 && Tier <9){
 				
-						GameObject splosion = (GameObject)Instantiate(Resources.Load("untitled 1 Highscore"), transform.position, transform.rotation) as GameObject;
+						GameObject splosion = (GameObject)Instantiate(Resources.Load("untitled 1 Highscore"), transform.position, transform.rotation);
 					  	splosion.transform.parent = transform;
 					  }
 				if(Tier>=9 && Tier <10){
 				
-						GameObject splosion = (GameObject)Instantiate(Resources.Load("Super Nova Highscore"), transform.position, transform.rotation) as GameObject;
+						GameObject splosion = (GameObject)Instantiate(Resources.Load("Super Nova Highscore"), transform.position, transform.rotation);
 					  	splosion.transform.parent = transform;
 					  }
 				if(Tier>=10){
 				
-						GameObject splosion = (GameObject)Instantiate(Resources.Load("Super duper Nova Highscore"), transform.position, transform.rotation) as GameObject;
+						GameObject splosion = (GameObject)Instantiate(Resources.Load("Super duper Nova Highscore"), transform.position, transform.rotation);
 					  	splosion.transform.parent = transform;
 					  }
 		

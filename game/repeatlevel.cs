@@ -20,32 +20,32 @@ public class repeatlevel : MonoBehaviour
     {
         if (scoreKeeper.Levelis == 1)
         {
-            GameObject splosion = (GameObject)Instantiate(Resources.Load("explosion repeat normal")) as GameObject;
+            Instantiate(Resources.Load("explosion repeat normal"));
             Destroy(gameObject);
         }
         if (scoreKeeper.Levelis == 6)
         {
-            GameObject splosion = (GameObject)Instantiate(Resources.Load("explosion repeat puzzle")) as GameObject;
+            Instantiate(Resources.Load("explosion repeat puzzle"));
             Destroy(gameObject);
         }
         if (scoreKeeper.Levelis == 3)
         {
-            GameObject splosion = (GameObject)Instantiate(Resources.Load("explosion repeat symblaria")) as GameObject;
+            Instantiate(Resources.Load("explosion repeat symblaria"));
             Destroy(gameObject);
         }
         if (scoreKeeper.Levelis == 4)
         {
-            GameObject splosion = (GameObject)Instantiate(Resources.Load("explosion repeat sectorN")) as GameObject;
+            Instantiate(Resources.Load("explosion repeat sectorN"));
             Destroy(gameObject);
         }
         if (scoreKeeper.Levelis == 5)
         {
-            GameObject splosion = (GameObject)Instantiate(Resources.Load("explosion repeat explodey")) as GameObject;
+            Instantiate(Resources.Load("explosion repeat explodey"));
             Destroy(gameObject);
         }
         if (scoreKeeper.Levelis == 2)
         {
-            GameObject splosion = (GameObject)Instantiate(Resources.Load("explosion repeat locklar")) as GameObject;
+            Instantiate(Resources.Load("explosion repeat locklar"));
             Destroy(gameObject);
         }
     }
