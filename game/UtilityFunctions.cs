@@ -6,7 +6,7 @@ public static class UtilityFunctions
 
 	private static MouseTouchCalculator MTC;
 
-	public static float getD(float a, float b)
+	public static float getDistance(float a, float b)
 	{
 		return Mathf.Abs(a - b);
 	}
