@@ -341,7 +341,7 @@ public class LevelBase : MonoBehaviour
                 }
             }
 
-            double spawnInterval = (difficultyVariables.spawnConstant + difficultyVariables.spawnVariable * iGrid.solidCount);
+            float spawnInterval = (difficultyVariables.spawnConstant + difficultyVariables.spawnVariable * iGrid.solidCount);
             if (gameTime() >= nextSpawnTime)
             {
                 if (iGrid.forceRespawn == true)
@@ -354,7 +354,7 @@ public class LevelBase : MonoBehaviour
                     freezeStream = false;
                 }
                 spawnBlock();
-                nextSpawnTime = gameTime() + (float)spawnInterval;
+                nextSpawnTime = gameTime() + spawnInterval;
             }
 
         }
